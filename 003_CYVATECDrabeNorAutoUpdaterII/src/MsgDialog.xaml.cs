@@ -4,6 +4,7 @@ using System.Windows.Input;
 using System.Windows.Media.Effects;
 using System.IO;
 using System.Diagnostics;
+using CYVATEC.DrabeNor.WPF.AutoUpdate;
 namespace CYVATEC.DrabeNor.AutoUpdaterII
 {
     /// <summary>

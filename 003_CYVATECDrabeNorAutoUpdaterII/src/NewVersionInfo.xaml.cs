@@ -2,7 +2,7 @@ using System;
 using System.Windows;
 using System.Xml.Linq;
 using System.Linq;
-using FenreNo.SharpZipLib.Zip;
+using ICSharpCode.SharpZipLib.Zip;
 using System.IO;
 using System.ComponentModel;
 using System.Globalization;
@@ -10,6 +10,7 @@ using System.Threading;
 using System.Windows.Input;
 using System.Net;
 using Microsoft.Win32;
+using CYVATEC.DrabeNor.WPF.AutoUpdate;
 namespace CYVATEC.DrabeNor.AutoUpdaterII
 {
     /// <summary>
@@ -37,6 +38,7 @@ namespace CYVATEC.DrabeNor.AutoUpdaterII
         /// <param name="updateInfo"></param>
         public NewVersionInfo(UpdateInfo updateInfo)
         {
+            this._CultureName = GetCultureInfo(updateInfo.CultureName);
             InitializeComponent();
             this._updateInfo = updateInfo;
             this._package = updateInfo.Package;

@@ -24,5 +24,31 @@ namespace CYVATEC.DrabeNor.AutoUpdaterII
                 return _desc;
             }
         }
+
+        /// <summary>
+        /// Reads the start arguments that 004's CheckNewVersion.CallUpdater passes: "update" and nine
+        /// Base64 (UTF-8) values in the order below; an empty Desc comes as an empty argument.
+        /// Returns null for any other start.
+        /// </summary>
+        public static UpdateInfo FromArgs(string[] args)
+        {
+            if (args.Length < 10 || args[0] != "update")
+            {
+                return null;
+            }
+            string[] values = args.Skip(1).Select(arg => System.Text.Encoding.UTF8.GetString(Convert.FromBase64String(arg))).ToArray();
+            return new UpdateInfo
+            {
+                CallExeName = values[0],
+                UpdateFileDir = values[1],
+                AppDir = values[2],
+                AppName = values[3],
+                AppVersion = new Version(values[4]),
+                Desc = values[5],
+                Package = values[6],
+                CultureName = values[7],
+                IsMustUpdate = bool.Parse(values[8])
+            };
+        }
     }
 }

@@ -49,7 +49,7 @@ namespace CYVATEC.DrabeNor.AutoUpdaterII
            XElement root = XElement.Load(_filepath);
            IEnumerable<XElement> roleNoed = from ele in root.Elements("user")
                                             where
-                                ((string)ele.Attribute("UserID")) == Id
+                                ((string)ele.Attribute("UserId")) == Id
                                             select ele;
            if (roleNoed.Count() > 0)
            {

@@ -1,10 +1,7 @@
-using Ionic.Zip;
 using System.Net.Mail;
 using System.Runtime.Serialization.Json;
 using System.Windows;
 using System.Windows.Controls;
-using System.Windows.Forms;
-using CYVATEC.DrabeNor.WPF.Lib.Common;
 namespace CYVATEC.DrabeNor.WPF.AutoUpdate
 {
     /// <summary>

@@ -196,7 +196,7 @@ namespace CYVATEC.DrabeNor.WPF.AutoUpdate
                     + Convert.ToBase64String(Encoding.UTF8.GetBytes(currPath))
                     + " " + Convert.ToBase64String(Encoding.UTF8.GetBytes(_updateInfo.AppName))
                     + " " + Convert.ToBase64String(Encoding.UTF8.GetBytes(_updateInfo.AppVersion.ToString()))
-                    + " " + (string.IsNullOrEmpty(_updateInfo.Desc) ? "" : Convert.ToBase64String(Encoding.UTF8.GetBytes(_updateInfo.Desc)))
+                    + " " + (string.IsNullOrEmpty(_updateInfo.Desc) ? "\"\"" : Convert.ToBase64String(Encoding.UTF8.GetBytes(_updateInfo.Desc)))
                     + " " + Convert.ToBase64String(Encoding.UTF8.GetBytes(_updateInfo.Package))
                     + " " + Convert.ToBase64String(Encoding.UTF8.GetBytes(ViewModelGlobal._OptionInfo.CultureName))
                     + " " + Convert.ToBase64String(Encoding.UTF8.GetBytes(isMustUpdate.ToString().ToLower()));
