@@ -4,7 +4,6 @@ using System.Runtime.Serialization;
 using CYVATEC.DrabeNor.WPF.Enum;
 using System.ServiceModel;
 using CYVATEC.DrabeNor.WPF.Lib;
-using CYVATEC.DrabeNor.WPF.Lib.Common;
 namespace CYVATEC.DrabeNor.WPF.LingoDBServerClient
 {
     [System.CodeDom.Compiler.GeneratedCode("System.Runtime.Serialization", "4.0.0.0")]

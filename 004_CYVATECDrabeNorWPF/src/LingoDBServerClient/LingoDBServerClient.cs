@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.ServiceModel;
 using System.ServiceModel.Channels;
 using System.Threading;
-using CYVATEC.DrabeNor.Entity;
 
 namespace CYVATEC.DrabeNor.WPF.LingoDBServerClient
 {

@@ -16,12 +16,12 @@ namespace CYVATEC.DrabeNor.WPF.TokenServer {
         void EndDoWork(System.IAsyncResult result);
         
         [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/ITokenServer/TokenGetCredence", ReplyAction="http://tempuri.org/ITokenServer/TokenGetCredenceResponse")]
-        SessionID_LoginID TokenGetCredence(string tokenValue);
+        CYVATEC.DrabeNor.EntityDTO.SessionID_LoginID TokenGetCredence(string tokenValue);
         
         [System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="http://tempuri.org/ITokenServer/TokenGetCredence", ReplyAction="http://tempuri.org/ITokenServer/TokenGetCredenceResponse")]
         System.IAsyncResult BeginTokenGetCredence(string tokenValue, System.AsyncCallback callback, object asyncState);
         
-        SessionID_LoginID EndTokenGetCredence(System.IAsyncResult result);
+        CYVATEC.DrabeNor.EntityDTO.SessionID_LoginID EndTokenGetCredence(System.IAsyncResult result);
         
         [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/ITokenServer/ClearToken", ReplyAction="http://tempuri.org/ITokenServer/ClearTokenResponse")]
         void ClearToken(string tokenValue);
