@@ -816,7 +816,7 @@ namespace CYVATEC.DrabeNor.WPF.Resource {
         }
         
         /// <summary>
-        ///   查找类似 总页数 的本地化字符串。
+        ///   查找类似 总页数：{0} 的本地化字符串。
         /// </summary>
         public static string TotalPage {
             get {

@@ -89,6 +89,22 @@ namespace CYVATEC.DrabeNor.WPF.Resource
             }
         }
 
+        public static string Choose_t
+        {
+            get
+            {
+                return ResourceManager.GetString("Choose_t", resourceCulture);
+            }
+        }
+
+        public static string ConvertEmail_t
+        {
+            get
+            {
+                return ResourceManager.GetString("ConvertEmail_t", resourceCulture);
+            }
+        }
+
         public static string Determine
         {
             get
@@ -102,6 +118,14 @@ namespace CYVATEC.DrabeNor.WPF.Resource
             get
             {
                 return ResourceManager.GetString("DownloadPath", resourceCulture);
+            }
+        }
+
+        public static string DownloadPath_t
+        {
+            get
+            {
+                return ResourceManager.GetString("DownloadPath_t", resourceCulture);
             }
         }
 
@@ -126,6 +150,14 @@ namespace CYVATEC.DrabeNor.WPF.Resource
             get
             {
                 return ResourceManager.GetString("Error_t", resourceCulture);
+            }
+        }
+
+        public static string ExportOriginalFile_t
+        {
+            get
+            {
+                return ResourceManager.GetString("ExportOriginalFile_t", resourceCulture);
             }
         }
 
@@ -257,6 +289,22 @@ namespace CYVATEC.DrabeNor.WPF.Resource
             }
         }
 
+        public static string SendEmail_t
+        {
+            get
+            {
+                return ResourceManager.GetString("SendEmail_t", resourceCulture);
+            }
+        }
+
+        public static string String_ConfirmSearch
+        {
+            get
+            {
+                return ResourceManager.GetString("String_ConfirmSearch", resourceCulture);
+            }
+        }
+
         public static string Tips_t
         {
             get
@@ -302,6 +350,14 @@ namespace CYVATEC.DrabeNor.WPF.Resource
             get
             {
                 return ResourceManager.GetString("UpdateProjectFailure", resourceCulture);
+            }
+        }
+
+        public static string VerifyMailbox
+        {
+            get
+            {
+                return ResourceManager.GetString("VerifyMailbox", resourceCulture);
             }
         }
 
