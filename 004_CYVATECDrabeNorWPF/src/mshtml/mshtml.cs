@@ -6,11 +6,90 @@ namespace mshtml {
     
     
     /// <summary>
+    /// The document coclass as its dispinterface DispHTMLDocument (WebBrowser.Document cast with as).
+    /// </summary>
+    [ComImport()]
+    [Guid("3050F55F-98B5-11CF-BB82-00AA00BDCE0B")]
+    [InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
+    [TypeIdentifier()]
+    public interface HTMLDocument {
+        
+        [DispId(1034)]
+        IHTMLWindow2 parentWindow {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            [DispId(1034)]
+            [return: MarshalAs(UnmanagedType.Interface)]
+            get;
+        }
+        
+        [DispId(1067)]
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        [return: MarshalAs(UnmanagedType.Interface)]
+        IHTMLElement createElement([In()] [MarshalAs(UnmanagedType.BStr)] string eTag);
+        
+        [DispId(1087)]
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        [return: MarshalAs(UnmanagedType.Interface)]
+        IHTMLElementCollection getElementsByTagName([In()] [MarshalAs(UnmanagedType.BStr)] string v);
+        
+        /// <summary>
+        /// Gives null when no element has the id.
+        /// </summary>
+        [DispId(1088)]
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        [return: MarshalAs(UnmanagedType.Interface)]
+        IHTMLElement getElementById([In()] [MarshalAs(UnmanagedType.BStr)] string v);
+    }
+    
+    /// <summary>
+    /// The head element coclass as its dispinterface DispHTMLHeadElement.
+    /// </summary>
+    [ComImport()]
+    [Guid("3050F561-98B5-11CF-BB82-00AA00BDCE0B")]
+    [InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
+    [TypeIdentifier()]
+    public interface HTMLHeadElement {
+        
+        [DispId(-2147417039)]
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        [return: MarshalAs(UnmanagedType.Interface)]
+        IHTMLDOMNode appendChild([In()] [MarshalAs(UnmanagedType.Interface)] IHTMLDOMNode newChild);
+    }
+    
+    /// <summary>
+    /// The iframe element coclass as its dispinterface DispHTMLIFrame.
+    /// </summary>
+    [ComImport()]
+    [Guid("3050F51B-98B5-11CF-BB82-00AA00BDCE0B")]
+    [InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
+    [TypeIdentifier()]
+    public interface HTMLIFrame {
+        
+        [DispId(-2147415103)]
+        IHTMLWindow2 contentWindow {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            [DispId(-2147415103)]
+            [return: MarshalAs(UnmanagedType.Interface)]
+            get;
+        }
+    }
+    
+    [ComImport()]
+    [Guid("626FC520-A41E-11CF-A731-00A0C9082637")]
+    [InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
+    [TypeIdentifier()]
+    public interface IHTMLDocument {
+    }
+    
+    /// <summary>
     /// Embedded COM interop type: TypeIdentifier lets the runtime match it to the MSHTML type with
     /// the same Guid, so the Guid must stay unchanged and members keep only the shown subset.
+    /// InterfaceIsIDispatch makes every call go through IDispatch by DispId, so a subset of the
+    /// members in any order reaches the right MSHTML member.
     /// </summary>
     [ComImport()]
     [Guid("332C4425-26CB-11D0-B483-00C04FD90119")]
+    [InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
     [TypeIdentifier()]
     public interface IHTMLDocument2 : IHTMLDocument {
         
@@ -41,7 +120,25 @@ namespace mshtml {
     }
     
     [ComImport()]
+    [Guid("3050F485-98B5-11CF-BB82-00AA00BDCE0B")]
+    [InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
+    [TypeIdentifier()]
+    public interface IHTMLDocument3 {
+    }
+    
+    /// <summary>
+    /// Only a cast target: a script element is passed to appendChild as this node.
+    /// </summary>
+    [ComImport()]
+    [Guid("3050F5DA-98B5-11CF-BB82-00AA00BDCE0B")]
+    [InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
+    [TypeIdentifier()]
+    public interface IHTMLDOMNode {
+    }
+    
+    [ComImport()]
     [Guid("3050F1FF-98B5-11CF-BB82-00AA00BDCE0B")]
+    [InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
     [TypeIdentifier()]
     public interface IHTMLElement {
         
@@ -55,7 +152,7 @@ namespace mshtml {
         [DispId(-2147417610)]
         [MethodImpl(MethodImplOptions.InternalCall)]
         [return: MarshalAs(UnmanagedType.Struct)]
-        object getAttribute([In()] [MarshalAs(UnmanagedType.BStr)] string strAttributeName, [In()] int lFlags = 0);
+        dynamic getAttribute([In()] [MarshalAs(UnmanagedType.BStr)] string strAttributeName, [In()] int lFlags = 0);
         
         [DispId(-2147417086)]
         string innerHTML {
@@ -84,11 +181,11 @@ namespace mshtml {
         }
         
         /// <summary>
-        /// Returned as IDispatch in a plain object; callers must cast or use late binding to read
-        /// the collection.
+        /// Returned as IDispatch and typed dynamic, as embedded interop types give it, so callers
+        /// index the collection and read its items by late binding.
         /// </summary>
         [DispId(-2147417075)]
-        object children {
+        dynamic children {
             [MethodImpl(MethodImplOptions.InternalCall)]
             [DispId(-2147417075)]
             [return: MarshalAs(UnmanagedType.IDispatch)]
@@ -96,9 +193,21 @@ namespace mshtml {
         }
     }
     
+    /// <summary>
+    /// Enumerated through IEnumerable, which the runtime maps to the collection's _newEnum
+    /// (DispId -4), so Cast and foreach walk the elements.
+    /// </summary>
+    [ComImport()]
+    [Guid("3050F21F-98B5-11CF-BB82-00AA00BDCE0B")]
+    [InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
+    [TypeIdentifier()]
+    public interface IHTMLElementCollection : System.Collections.IEnumerable {
+    }
+    
     [ComImport()]
     [DefaultMember("item")]
     [Guid("332C4426-26CB-11D0-B483-00C04FD90119")]
+    [InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
     [TypeIdentifier()]
     public interface IHTMLFramesCollection2 {
         
@@ -114,6 +223,7 @@ namespace mshtml {
     
     [ComImport()]
     [Guid("3050F28B-98B5-11CF-BB82-00AA00BDCE0B")]
+    [InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
     [TypeIdentifier()]
     public interface IHTMLScriptElement {
         
@@ -134,6 +244,7 @@ namespace mshtml {
     [ComImport()]
     [DefaultMember("item")]
     [Guid("332C4427-26CB-11D0-B483-00C04FD90119")]
+    [InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
     [TypeIdentifier()]
     public interface IHTMLWindow2 : IHTMLFramesCollection2 {
         
