@@ -35,6 +35,8 @@ namespace CYVATEC.DrabeNor.WPF
                if (msg.Notification == "LoginMoveing")
                    Moveing();
            });
+           Messenger.Default.Register<int>(this, LoginResult);
+           PB_Password.Password = _loginViewModel._login.Pw;
         }
 
         private void ButtonClick(object sender, RoutedEventArgs e)
@@ -81,6 +83,40 @@ namespace CYVATEC.DrabeNor.WPF
             C_Login.Visibility = System.Windows.Visibility.Collapsed;
             g_Waiting.Visibility = Visibility.Visible;
             progressRing.IsActive = true;
+            _loginViewModel._login.Pw = PB_Password.Password;
+        }
+
+        /// <summary>
+        /// 登录结果：成功进入主界面，失败提示并回到登录框
+        /// </summary>
+        private void LoginResult(int result)
+        {
+            if (result == (int)Enum.LoginResultEnum.Success)
+            {
+                SpellAPIAndSqlMethods.ConnectSql(ViewModelGlobal._Account);
+                SpellAPIAndSqlMethods.GetDefaultInfo();
+                new MainWorkBench(new UI.sesameOpen2(), 1).Show();
+                this.Close();
+                return;
+            }
+            string text;
+            switch ((Enum.LoginResultEnum)result)
+            {
+                case Enum.LoginResultEnum.Cancel: text = null; break;
+                case Enum.LoginResultEnum.AccountNotExist: text = Login.AccountError; break;
+                case Enum.LoginResultEnum.PasswordError:
+                case Enum.LoginResultEnum.NameOrPasswordWrong: text = Login.PasswordError; break;
+                case Enum.LoginResultEnum.PasswordErrorOverThree: text = Login.PasswordErrorThree; break;
+                case Enum.LoginResultEnum.NameOrPasswordNull: text = Login.Nameorpwdnull; break;
+                case Enum.LoginResultEnum.DelayLogin: text = Login.DelayLogin; break;
+                case Enum.LoginResultEnum.NetworkError: text = Login.Neterror; break;
+                default: text = Login.UnknowError; break;
+            }
+            if (text != null)
+                MessageBox.Show(text, Login.Logins, MessageBoxButton.OK, MessageBoxImage.Warning);
+            progressRing.IsActive = false;
+            g_Waiting.Visibility = Visibility.Collapsed;
+            C_Login.Visibility = Visibility.Visible;
         }
 
         private void Window_MouseDown(object sender, System.Windows.Input.MouseButtonEventArgs e)

@@ -11,11 +11,9 @@ using System.Windows.Media;
 using System.Web;
 using System.Windows.Threading;
 
-using CYVATEC.DrabeNor.Entity;
 using CYVATEC.DrabeNor.WPF.TokenServer;
 using CYVATEC.DrabeNor.Model;
 using CYVATEC.DrabeNor.Library;
-using CYVATEC.DrabeNor.Entity.Client;
 using CYVATEC.DrabeNor.WPF.Lib;
 using CYVATEC.DrabeNor.WPF.ViewModel;
 using CYVATEC.DrabeNor.WPF.Resource;
@@ -24,8 +22,6 @@ using MessageBoxButton = System.Windows.MessageBoxButton;
 using MessageBoxImage = System.Windows.MessageBoxImage;
 using Windows = System.Windows;
 using Application = System.Windows.Application;
-using Model_Account = CYVATEC.DrabeNor.WPF.Model.AccountInfo;
-using Model_AccountInfo = CYVATEC.DrabeNor.WPF.Model.AccountInfo;
 using Model_ProductInfo = CYVATEC.DrabeNor.WPF.Model.ProductInfo;
 
 
@@ -456,7 +452,7 @@ namespace CYVATEC.DrabeNor.WPF
             {
                 // Without an e-mail, the user is sent to the profile page instead of the mailing
                 // page.
-                MessageBox.Show(Owner, Dialog.NoEmail, Resource.PathOrOthers.Language);
+                MessageBox.Show(Owner, Resource.Dialog.NoEmail, Resource.PathOrOthers.Language);
                 JumpTo(HttpUtility.UrlEncode(string.Format("/user/index?appid={0}&clientid={1}",
                 Model_ProductInfo.AppId, Model_ProductInfo.ClientId)));
             }

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Web;
 using MongoDB.Bson;
-using CYVATEC.DrabeNor.Entity;
 
 namespace CYVATEC.DrabeNor.WPF
 {

@@ -11,7 +11,6 @@ using System.Xml;
 using System.Xml.Linq;
 using System.Reflection;
 using System.Diagnostics;
-using CYVATEC.DrabeNor.Library.Log;
 using CYVATEC.DrabeNor.WPF.ViewModel;
 
 namespace CYVATEC.DrabeNor.WPF.AutoUpdate
@@ -116,7 +115,8 @@ namespace CYVATEC.DrabeNor.WPF.AutoUpdate
 
                     Version currentVer = Assembly.GetExecutingAssembly().GetName().Version;
 
-                    if (updateInfo.RequiredMinVersion != null && currentVer < updateInfo.RequiredMinVersion || currentVer >= updateInfo.AppVersion)
+                    bool isMustUpdate = updateInfo.RequiredMinVersion != null && currentVer < updateInfo.RequiredMinVersion;
+                    if (!isMustUpdate && currentVer >= updateInfo.AppVersion)
                     {
                         this.Dispatcher.BeginInvoke(new Action(() =>
                         {
@@ -130,7 +130,7 @@ namespace CYVATEC.DrabeNor.WPF.AutoUpdate
                         this.Dispatcher.BeginInvoke(new Action(() =>
                         {
 
-                            CallUpdater(currentVer, false);
+                            CallUpdater(currentVer, isMustUpdate);
 
                         }), null);
                     }
@@ -179,6 +179,8 @@ namespace CYVATEC.DrabeNor.WPF.AutoUpdate
 
                 string appSeConfigExist = Path.Combine(tempPath, "Configs" + @"\AppSettings.config");
                 File.Copy(Path.Combine(currPath, "Configs" + @"\AppSettings.config"), appSeConfigExist, true);
+                foreach (string dll in new[] { "ICSharpCode.SharpZipLib.dll", "System.Memory.dll", "System.Buffers.dll", "System.Numerics.Vectors.dll", "System.Runtime.CompilerServices.Unsafe.dll", "System.Threading.Tasks.Extensions.dll" })
+                    File.Copy(Path.Combine(currPath, dll), Path.Combine(tempPath, dll), true);
 
 
                 if (ProcessHelper.GetProcess("AutoUpdaterII"))

@@ -1,5 +1,4 @@
 using mshtml;
-using SHDocVw;
 using System;
 using CYVATEC.DrabeNor.WPF.ViewModel;
 using System.Runtime.InteropServices;

@@ -16,7 +16,6 @@ namespace CYVATEC.DrabeNor.WPF.Lib
 {
   internal partial class SpellAPIAndSqlMethods
   {
-    private static PassportSessionID_LoginID _account;
 
     public static string UpdateFileFragment(
       string id,

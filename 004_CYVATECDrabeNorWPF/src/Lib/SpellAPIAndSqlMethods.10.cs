@@ -12,7 +12,6 @@ namespace CYVATEC.DrabeNor.WPF.Lib
 {
     partial class SpellAPIAndSqlMethods
     {
-        static PassportSessionID_LoginID _account;
 
         /// <summary>
         /// 还原文档

@@ -11,10 +11,8 @@ namespace CYVATEC.DrabeNor.WPF.Lib
     /// Both methods read the static _account and _webServiceUrl, so these must be set before either
     /// is called. The URL is joined directly to the path, so it must end with a separator.
     /// </summary>
-    class SpellAPIAndSqlMethods
+    partial class SpellAPIAndSqlMethods
     {
-        static PassportSessionID_LoginID _account;
-        static string _webServiceUrl;
 
         /// <summary>
         /// 提交反馈到接口 

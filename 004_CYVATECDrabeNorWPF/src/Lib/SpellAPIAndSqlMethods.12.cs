@@ -11,8 +11,6 @@ namespace CYVATEC.DrabeNor.WPF.Lib
 {
     partial class SpellAPIAndSqlMethods
     {
-        static PassportSessionID_LoginID _account;
-        public static TbMemory _defaultMemory;
 
         public static Boolean CreateEmailInfoNew(List<string> mails)
         {

@@ -12,9 +12,7 @@ using NPOI.SS.UserModel;
 using NPOI.SS.Util;
 using NPOI.Util;
 using NPOI.XSSF.UserModel;
-using CYVATEC.DrabeNor.Entity;
 using CYVATEC.DrabeNor.MsgBox;
-using CYVATEC.DrabeNor.WPF.UControl;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -25,14 +23,11 @@ using System.Windows;
 using System.Windows.Documents;
 using System.Windows.Forms;
 using System.Windows.Markup;
-using SerializeLib = CYVATEC.DrabeNor.WPF.Model.SerializeLib;
 
 namespace CYVATEC.DrabeNor.WPF.Lib
 {
     partial class SpellAPIAndSqlMethods
     {
-        static PassportSessionID_LoginID _account;
-		public static CYVATEC.DrabeNor.WPF.Model.TbMemory _defaultMemory;
 
         /// <summary>
         /// Builds and posts a "Convert" flow with one converter entry per file, keyed by the

@@ -13,9 +13,7 @@ namespace CYVATEC.DrabeNor.WPF.Lib
 {
     partial class SpellAPIAndSqlMethods
     {
-        private static PassportSessionID_LoginID _account;
 
-        public static TbMemory _defaultMemory;
 
         /// <summary>
         /// Sends the files to the "FileVerify" flow and waits for it to finish. On any failure this

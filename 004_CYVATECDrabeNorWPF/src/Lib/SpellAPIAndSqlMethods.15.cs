@@ -5,7 +5,6 @@ namespace CYVATEC.DrabeNor.WPF.Lib
 {
     partial class SpellAPIAndSqlMethods
     {
-        static PassportSessionID_LoginID _account;
         /// <summary>
         /// 根据ID,删除一个项目
         /// </summary>

@@ -20,7 +20,6 @@ namespace CYVATEC.DrabeNor.WPF.Lib
 {
     partial class SpellAPIAndSqlMethods
     {
-        private static PassportSessionID_LoginID _account;
 
         public static Dictionary<string, string> _domain1 = new Dictionary<string, string>();
         public static List<TB_Language> _languangList = new List<TB_Language>();

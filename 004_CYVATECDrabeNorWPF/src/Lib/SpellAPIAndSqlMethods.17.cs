@@ -12,11 +12,7 @@ using System.ServiceModel;
 using Newtonsoft.Json.Linq;
 using Newtonsoft.Json;
 using CYVATEC.DrabeNor.WPF.Enum;
-using CYVATEC.DrabeNor.WPF.Common;
-using CYVATEC.DrabeNor.Lib;
 using CYVATEC.DrabeNor.WPF.Lib;
-using CYVATEC.DrabeNor.WPF.Enum.WebService;
-using CYVATEC.DrabeNor.Lib.Parameter;
 
 namespace CYVATEC.DrabeNor.WPF.Lib
 {

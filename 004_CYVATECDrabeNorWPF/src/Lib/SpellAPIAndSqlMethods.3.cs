@@ -20,7 +20,6 @@ namespace CYVATEC.DrabeNor.WPF.Lib
         /// Holds the login result; the account, passport and company key sent by the methods below
         /// come from it.
         /// </summary>
-        private static PassportSessionID_LoginID _account;//記錄Login回來的結果
         #region Account Methods
         /// <summary>
         /// Returns true only when ServiceCode is "0". On any other code errorCode is set to that

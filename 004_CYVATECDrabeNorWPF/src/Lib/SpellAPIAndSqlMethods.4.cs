@@ -9,14 +9,9 @@ using Microsoft.VisualBasic;
 using NPOI.Util;
 using System.Windows;
 using System.Windows.Controls;
-using CYVATEC.DrabeNor.WPF.UI.Windows.Memory;
-using CYVATEC.DrabeNor.WPF.UI.Windows.Custom;
 using GalaSoft.MvvmLight.Messaging;
 using Newtonsoft.Json.Linq;
 using Newtonsoft.Json;
-using Transitionals;
-using CYVATEC.DrabeNor.WPF.UI.Windows.MT;
-using CYVATEC.DrabeNor.MT.Lib;
 using System.IO;
 using CYVATEC.DrabeNor.WPF.Lib;
 
@@ -24,9 +19,7 @@ namespace CYVATEC.DrabeNor.WPF.Lib
 {
     partial class SpellAPIAndSqlMethods
     {
-        private static PassportSessionID_LoginID _account;
 
-        public static TbMemory _defaultMemory;
 
         #region 创建语料
         /// <summary>
@@ -296,11 +289,17 @@ namespace CYVATEC.DrabeNor.WPF.Lib
                     }
                     _conn = new SQLiteConnection("Data Source=" + url);
                     _conn.Open();
-                    // A new database gets the account string as its password before the Language
-                    // table is created, so the first table is written under that password.
+                    // A new database gets the account string as its password before its tables (Language,
+                    // the account's memories and corpus, MyTransaction) are created under that password.
                     _conn.ChangePassword(account.Account);
                     SQLiteCommand cmd = new SQLiteCommand(_conn);
                     cmd.CommandText = string.Format(@"CREATE TABLE {0}(LangCode varchar(20))", "Language");
+                    cmd.ExecuteNonQuery();
+                    cmd.CommandText = string.Format(@"CREATE TABLE {0}_Memory(Id varchar(50) PRIMARY KEY, UpdateTime datetime)", account.Account);
+                    cmd.ExecuteNonQuery();
+                    cmd.CommandText = string.Format(@"CREATE TABLE {0}_Corpus(Id varchar(50) PRIMARY KEY, LangNo int, Text text, TgtLangNo int, TgtText text, MemoryId varchar(50), IsPrivate bit DEFAULT 0, Domain varchar(50) DEFAULT '')", account.Account);
+                    cmd.ExecuteNonQuery();
+                    cmd.CommandText = "CREATE TABLE MyTransaction(SqlString text)";
                     cmd.ExecuteNonQuery();
                     break;
                 }
@@ -379,7 +378,7 @@ namespace CYVATEC.DrabeNor.WPF.Lib
                 try
                 {
                     BaseResult baseResult = JsonConvert.DeserializeObject<BaseResult>(result);
-                    if (baseResult != null && (baseResult.ServiceCode == 0 || baseResult.ServiceCode == null) && baseResult.Result.Equals("true")) return true;
+                    if (baseResult != null && (baseResult.ServiceCode == 0 || baseResult.ServiceCode == null) && Convert.ToBoolean(baseResult.Result)) return true;
                 }
                 catch { }
                 return false;

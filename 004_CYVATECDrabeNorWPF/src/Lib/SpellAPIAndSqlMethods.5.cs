@@ -9,7 +9,6 @@ using Microsoft.VisualBasic;
 using MongoDB.Bson;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
-using CYVATEC.DrabeNor.Entity;
 using CYVATEC.DrabeNor.MsgBox;
 using CYVATEC.DrabeNor.Library;
 using CYVATEC.DrabeNor.WPF.Model;
@@ -22,14 +21,11 @@ namespace CYVATEC.DrabeNor.WPF.Lib
     {
         #region 任务状态字典
 
-        public static List<StatusDictionary> _statusDict;
 
         #endregion
 
         #region private---参数
 
-        private static PassportSessionID_LoginID _account;
-        public static TbMemory _defaultMemory;
 
         #endregion
 
@@ -55,7 +51,7 @@ namespace CYVATEC.DrabeNor.WPF.Lib
                     BaseResult task = JsonConvert.DeserializeObject<BaseResult>(result);
                     // Success needs a missing or zero ServiceCode and a Result of exactly "true".
                     // Any other reply, or a parse failure, ends in false.
-                    if (task != null && (task.ServiceCode == 0 || task.ServiceCode == null) && task.Result.Equals("true")) return true;
+                    if (task != null && (task.ServiceCode == 0 || task.ServiceCode == null) && Convert.ToBoolean(task.Result)) return true;
                 }
                 catch (Exception ex)
                 {

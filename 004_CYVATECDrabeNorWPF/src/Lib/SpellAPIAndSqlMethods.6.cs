@@ -4,19 +4,15 @@ using System.Linq;
 using System.Windows;
 using System.Data.SQLite;
 using System.Data;
-using CYVATEC.DrabeNor.Entity;
-using FastColoredTextBoxNS;
 using CYVATEC.DrabeNor.WPF.ViewModel;
 using CYVATEC.DrabeNor.WPF.Lib;
 using GalaSoft.MvvmLight.Messaging;
 using CYVATEC.DrabeNor.WPF.Resource;
 using CYVATEC.DrabeNor.WPF.Model;
 using GalaSoft.MvvmLight.Threading;
-using CYVATEC.DrabeNor.API;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using System.Web;
-using CYVATEC.DrabeNor.Lib;
 using System.Security.Cryptography;
 using CYVATEC.DrabeNor.WPF.Model.NewApi;
 using System.Globalization;
@@ -25,7 +21,6 @@ namespace CYVATEC.DrabeNor.WPF.Lib
 {
     partial class SpellAPIAndSqlMethods
     {
-        private static PassportSessionID_LoginID _account;
 
         #region 记录分页显示
 
@@ -166,6 +161,7 @@ namespace CYVATEC.DrabeNor.WPF.Lib
                 ListLanguage2 languageList = JsonConvert.DeserializeObject<ListLanguage2>(strResult);
 
                 TB_Language languageModel = new TB_Language();
+                _languangList.Clear();
                 foreach (var item in languageList.ShareList)
                 {
                     // CultureCode arrives wrapped in one delimiter at each end with parts split by

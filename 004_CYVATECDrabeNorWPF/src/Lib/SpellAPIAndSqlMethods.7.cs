@@ -9,8 +9,6 @@ using Newtonsoft.Json.Linq;
 using CYVATEC.DrabeNor.WPF.Resource;
 using System.Windows;
 using System.Windows.Controls;
-using CYVATEC.DrabeNor.WPF.Control;
-using CYVATEC.DrabeNor.WPF.View;
 using CYVATEC.DrabeNor.WPF.ViewModel;
 
 namespace CYVATEC.DrabeNor.WPF.Lib
@@ -18,9 +16,6 @@ namespace CYVATEC.DrabeNor.WPF.Lib
     partial class SpellAPIAndSqlMethods
     {
         #region parameter
-        private static List<TbDomain> _domainList;
-        private static PassportSessionID_LoginID _account;
-        public static TbMemory _defaultMemory;
        
         #endregion
 

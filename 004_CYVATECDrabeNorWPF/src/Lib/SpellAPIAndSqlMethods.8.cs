@@ -8,17 +8,13 @@ using System.IO;
 using System.Drawing.Imaging;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
-using Frame = CYVATEC.DrabeNor.WPF.Model.Frame;
-using ConfigSetting = CYVATEC.DrabeNor.WPF.Model.ConfigSetting;
 using Keys = System.Windows.Forms.Keys;
-using CYVATEC.DrabeNor.WPF.Common;
 
 namespace CYVATEC.DrabeNor.WPF.Lib
 {
     partial class SpellAPIAndSqlMethods
     {
 
-        private static PassportSessionID_LoginID _account;
         public static ProjectProgress GetProjectProgress(string projectId)
         {
             var jsonValue = new JObject { { "Id", projectId } };

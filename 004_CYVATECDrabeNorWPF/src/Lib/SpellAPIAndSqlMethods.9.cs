@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.IO;
 using System.Data.SqlClient;
 using CYVATEC.DrabeNor.WPF.Model;
-using CYVATEC.DrabeNor.WPF.MsgBox;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using CYVATEC.DrabeNor.WPF.Enum;

@@ -1,9 +1,6 @@
 using System.Collections.Generic;
 using CYVATEC.DrabeNor.WPF.Model;
-using CYVATEC.DrabeNor.WPF.Lib.ObjectMapper;
 using CYVATEC.DrabeNor.Model;
-using CYVATEC.DrabeNor.WPF.Lib.Enum;
-using CYVATEC.DrabeNor.WPF.Lib.ExtensionMethod;
 using System.Security.Cryptography;
 
 namespace CYVATEC.DrabeNor.WPF.Lib

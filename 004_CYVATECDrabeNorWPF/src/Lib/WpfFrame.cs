@@ -11,13 +11,10 @@ using System.Runtime.Serialization.Json;
 using System.Windows;
 using System.Windows.Controls;
 using CYVATEC.DrabeNor.WPF.Enum; 
-using CYVATEC.DrabeNor.WPF.Language;
-using CYVATEC.DrabeNor.Entity; 
 using System.IO.Pipes;
 using System.Windows.Threading;
 using System.Data.OleDb;
 using CYVATEC.DrabeNor.WPF.Lib;
-using CYVATEC.DrabeNor.WPF.Lib.Common;
 namespace CYVATEC.DrabeNor.WPF.Lib
 {
     /// <summary>

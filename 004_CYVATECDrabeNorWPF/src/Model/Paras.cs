@@ -297,7 +297,7 @@ namespace CYVATEC.DrabeNor.WPF.Model
         public string memoryId { get; set; }
 
         /// <summary>
-        /// A long here, whereas TB_Memory.Domain is a string.
+        /// A long here, as TbMemory.Domain is.
         /// </summary>
         public long domain { get; set; }
 

@@ -11,14 +11,14 @@ namespace CYVATEC.DrabeNor.WPF.Model
     /// </summary>
     [Serializable]
     [DataContract]
-    public class TB_Memory
+    public class TbMemory
     {
 
         /// <summary>
-        /// Declared as object, so the Id can hold values of more than one type.
+        /// The memory's ObjectId as text.
         /// </summary>
         [DataMember]
-        public object Id { get; set; }
+        public string Id { get; set; }
         /// <summary>
         ///  账号
         /// 
@@ -39,7 +39,7 @@ namespace CYVATEC.DrabeNor.WPF.Model
         /// 
         /// </summary>
         [DataMember]
-        public string Domain { get; set; }
+        public long Domain { get; set; }
         /// <summary>
         ///  账号所属公司Key
         /// 
@@ -54,12 +54,12 @@ namespace CYVATEC.DrabeNor.WPF.Model
         public string MeNumber { get; set; }
         /// <summary>
         ///  是否是登陆人员的默认记忆库。
-        ///            True 默认库。
-        ///            False 非默认库。
+        ///            1 默认库。
+        ///            0 非默认库。
         /// 
         /// </summary>
         [DataMember]
-        public bool IsDefault { get; set; }
+        public int IsDefault { get; set; }
         /// <summary>
         ///  记忆库类型
         ///            0：公共记忆库
@@ -136,7 +136,7 @@ namespace CYVATEC.DrabeNor.WPF.Model
         /// 
         /// </summary>
         [DataMember]
-        public IEnumerable<LanguagePair> Language { get; set; }
+        public List<MemoryLanguage> Language { get; set; }
         /// <summary>
         ///  记忆库被使用次数。
         /// 
@@ -186,12 +186,15 @@ namespace CYVATEC.DrabeNor.WPF.Model
         /// </summary>
         public string com_src { get; set; }
         public string com_tgt { get; set; }
+        public List<string> LanguageList { get; set; }
+        public string DomainTxt { get; set; }
+        public bool isEnable { get; set; }
     }
 
     /// <summary>
     /// A pair of source and target language numbers supported by a memory.
     /// </summary>
-    public class LanguagePair
+    public class MemoryLanguage
     { 
          /// <summary>
         /// 源语言代码

@@ -5,6 +5,7 @@ using System.Windows.Controls;
 using System.Windows.Documents;
 using System.Windows.Media;
 using CYVATEC.DrabeNor.MsgBox;
+using MessageBox = CYVATEC.DrabeNor.MsgBox.MessageBox;
 using CYVATEC.DrabeNor.WPF.Lib;
 using CYVATEC.DrabeNor.WPF.Model;
 using CYVATEC.DrabeNor.WPF.Resource;
@@ -73,7 +74,7 @@ namespace CYVATEC.DrabeNor.WPF.UI
                 // The Setting.Words template can carry <em> tags, and emStr turns them into
                 // coloured runs. "N0" adds group separators, so 1234567 becomes "1,234,567" in an
                 // en-US culture.
-                Tb_Words.Text = string.Format(Setting.Words, accountInfo.TransWords.ToString("N0"));
+                Tb_Words.Text = string.Format(Resource.Setting.Words, accountInfo.TransWords.ToString("N0"));
                 Tb_Words = emStr(Tb_Words);
                 
                 // The phone edit button is shown only for country code "0086".
@@ -96,7 +97,7 @@ namespace CYVATEC.DrabeNor.WPF.UI
             catch (Exception)
             {
                 MessageBox.Show(Application.Current.MainWindow.Owner,
-                    Setting.GetDataFailed, Setting.Prompt, MessageBoxButton.OK,
+                    Resource.Setting.GetDataFailed, Resource.Setting.Prompt, MessageBoxButton.OK,
                     LangUtils.AdaptBackLangCode(System.Globalization.CultureInfo.CurrentCulture.Name));
             }
         }
@@ -115,7 +116,7 @@ namespace CYVATEC.DrabeNor.WPF.UI
                 if (!ViewModelGlobal.IsContainSpecialChars(txtReal))
                 {
                     MessageBox.Show(Application.Current.MainWindow.Owner,
-                       Setting.SpecialCharacters, Setting.Prompt, MessageBoxButton.OK,
+                       Resource.Setting.SpecialCharacters, Resource.Setting.Prompt, MessageBoxButton.OK,
                        LangUtils.AdaptBackLangCode(System.Globalization.CultureInfo.CurrentCulture.Name));
                     return;
                 }
@@ -139,18 +140,18 @@ namespace CYVATEC.DrabeNor.WPF.UI
                 // error text shows an empty code.
                 if (SpellAPIAndSqlMethods.UpdateAccountInfo(accountInfo, ref returnOut))
                     MessageBox.Show(Application.Current.MainWindow.Owner,
-                        Setting.SavedSuccessfully, Setting.Prompt, MessageBoxButton.OK,
+                        Resource.Setting.SavedSuccessfully, Resource.Setting.Prompt, MessageBoxButton.OK,
                         LangUtils.AdaptBackLangCode(System.Globalization.CultureInfo.CurrentCulture.Name));
                 else
                     MessageBox.Show(Application.Current.MainWindow.Owner,
-                     Setting.SaveFailed + "[ErrorCode:" + returnOut + "]", Setting.Prompt, MessageBoxButton.OK,
+                     Resource.Setting.SaveFailed + "[ErrorCode:" + returnOut + "]", Resource.Setting.Prompt, MessageBoxButton.OK,
                      LangUtils.AdaptBackLangCode(System.Globalization.CultureInfo.CurrentCulture.Name));
             }
             catch (System.Exception ex)
             {
                 ViewModelGlobal.WriteLog("Update AccountInfo:" + ex.Message);
                 MessageBox.Show(Application.Current.MainWindow.Owner,
-                 Setting.SaveFailed+"[ErrorCode:"+returnOut+"]", Setting.Prompt, MessageBoxButton.OK,
+                 Resource.Setting.SaveFailed+"[ErrorCode:"+returnOut+"]", Resource.Setting.Prompt, MessageBoxButton.OK,
                  LangUtils.AdaptBackLangCode(System.Globalization.CultureInfo.CurrentCulture.Name));
             }
         }

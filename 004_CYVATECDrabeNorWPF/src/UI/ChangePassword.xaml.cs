@@ -1,6 +1,7 @@
 using System.Windows;
 using System.Windows.Controls;
 using CYVATEC.DrabeNor.MsgBox;
+using MessageBox = CYVATEC.DrabeNor.MsgBox.MessageBox;
 using CYVATEC.DrabeNor.WPF.Lib;
 using CYVATEC.DrabeNor.WPF.Resource;
 using UtiLang.Util;
@@ -44,7 +45,7 @@ namespace CYVATEC.DrabeNor.WPF.UI
                                 if (flag.Equals("success"))
                                 {
                                     MessageBox.Show(Application.Current.MainWindow.Owner,
-                                       Setting.SuccessfullyModified, Setting.Prompt, MessageBoxButton.OK,
+                                       Resource.Setting.SuccessfullyModified, Resource.Setting.Prompt, MessageBoxButton.OK,
                                        LangUtils.AdaptBackLangCode(System.Globalization.CultureInfo.CurrentCulture.Name));
                                     // The boxes are cleared only on success, so after a failure
                                     // the user can correct the entry and resubmit.
@@ -58,14 +59,14 @@ namespace CYVATEC.DrabeNor.WPF.UI
                                     // An unknown code gives null, which leaves the reason empty,
                                     // but the raw code still appears.
                                     MessageBox.Show(Application.Current.MainWindow.Owner,
-                                      string.Format("{1}:{0}[ErrorCode:{2}]",ServiceCode.ResourceManager.GetString("Error" + flag), Setting.FailToEdit,flag), Setting.Prompt, MessageBoxButton.OK,
+                                      string.Format("{1}:{0}[ErrorCode:{2}]",ServiceCode.ResourceManager.GetString("Error" + flag), Resource.Setting.FailToEdit,flag), Resource.Setting.Prompt, MessageBoxButton.OK,
                                        LangUtils.AdaptBackLangCode(System.Globalization.CultureInfo.CurrentCulture.Name));
                                 }
                             }
                             else
                             {
                                 MessageBox.Show(Application.Current.MainWindow.Owner,
-                                    Setting.NewToOldPassWorld, Setting.Prompt, MessageBoxButton.OK,
+                                    Resource.Setting.NewToOldPassWorld, Resource.Setting.Prompt, MessageBoxButton.OK,
                                     LangUtils.AdaptBackLangCode(System.Globalization.CultureInfo.CurrentCulture.Name));
                             }
                         }

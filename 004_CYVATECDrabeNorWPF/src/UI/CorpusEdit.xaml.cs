@@ -11,7 +11,6 @@ using CYVATEC.DrabeNor.WPF.Lib;
 using System.Text.RegularExpressions;
 using CYVATEC.DrabeNor.WPF.Model;
 using CYVATEC.DrabeNor.WPF.Resource;
-using CYVATEC.DrabeNor.WPF.UI.Login;
 using System.Threading;
 using MessageBox = CYVATEC.DrabeNor.MsgBox.MessageBox;
 

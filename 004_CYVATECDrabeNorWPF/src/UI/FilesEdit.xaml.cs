@@ -1,6 +1,4 @@
-using Award.UI;
 using AxSELECTITLib;
-using Microsoft.Expression.Drawing.Core;
 using Microsoft.VisualBasic;
 using Newtonsoft.Json;
 using System;
@@ -19,7 +17,6 @@ using System.Windows.Shapes;
 using CYVATEC.DrabeNor.WPF.Lib;
 using CYVATEC.DrabeNor.WPF.Properties;
 using CYVATEC.DrabeNor.WPF.ViewModel;
-using VisualHelperTree;
 using Win = System.Windows;
 using Primitives = System.Windows.Controls.Primitives;
 

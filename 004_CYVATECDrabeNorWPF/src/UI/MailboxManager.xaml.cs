@@ -88,7 +88,7 @@ namespace CYVATEC.DrabeNor.WPF.UI
                  myMailBox = new List<string>();
                  // The registration row is passed isRegMail true, so it gets no delete button, and
                  // write false, so it starts in display mode.
-                 AddMailbox(Setting.RegisterEmails + " " + ViewModelGlobal._Account.Email, false, true);
+                 AddMailbox(Resource.Setting.RegisterEmails + " " + ViewModelGlobal._Account.Email, false, true);
                  DataBind();
              };
             #endregion
@@ -148,7 +148,7 @@ namespace CYVATEC.DrabeNor.WPF.UI
                 // e.g. 3 recipients plus 3 selected rows makes 6, so nothing is added.
                 if (lbLeft_Count + lb_Right.Items.Count > 5)
                 {
-                    global::CYVATEC.DrabeNor.MsgBox.MessageBox.Show(Application.Current.MainWindow.Owner, Setting.ReceiverSettingTips, Setting.Prompt, MessageBoxButton.OK, LangUtils.AdaptBackLangCode(CultureInfo.CurrentCulture.Name));
+                    global::CYVATEC.DrabeNor.MsgBox.MessageBox.Show(Application.Current.MainWindow.Owner, Resource.Setting.ReceiverSettingTips, Resource.Setting.Prompt, MessageBoxButton.OK, LangUtils.AdaptBackLangCode(CultureInfo.CurrentCulture.Name));
                 }
                 else
                 {
@@ -161,7 +161,7 @@ namespace CYVATEC.DrabeNor.WPF.UI
                             // The registration row's text starts with Setting.RegisterEmails, so
                             // it is skipped here and can never become a recipient. It still counts
                             // toward the limit check above if it is selected.
-                            if (txtblock.IndexOf(Setting.RegisterEmails) < 0)
+                            if (txtblock.IndexOf(Resource.Setting.RegisterEmails) < 0)
                             {
                                 AddSelectedMailbox(txtblock, true);
                             }
@@ -174,7 +174,7 @@ namespace CYVATEC.DrabeNor.WPF.UI
             }
             else
             {
-                global::CYVATEC.DrabeNor.MsgBox.MessageBox.Show(Application.Current.MainWindow.Owner, Setting.PleaseChooseMailbox, Setting.Prompt, MessageBoxButton.OK, LangUtils.AdaptBackLangCode(CultureInfo.CurrentCulture.Name));
+                global::CYVATEC.DrabeNor.MsgBox.MessageBox.Show(Application.Current.MainWindow.Owner, Resource.Setting.PleaseChooseMailbox, Resource.Setting.Prompt, MessageBoxButton.OK, LangUtils.AdaptBackLangCode(CultureInfo.CurrentCulture.Name));
             }
         }
         //向下刪除
@@ -329,7 +329,7 @@ namespace CYVATEC.DrabeNor.WPF.UI
 
             TextBlock txt_WarnMsg = new TextBlock()
             {
-                Text = "   " + Setting.RepeatMailbox,
+                Text = "   " + Resource.Setting.RepeatMailbox,
                 Height = 28,
                 Margin = new Thickness(5, 3, 0, 0),
                 Foreground = new SolidColorBrush(Color.FromRgb(238, 103, 58)),
@@ -387,7 +387,7 @@ namespace CYVATEC.DrabeNor.WPF.UI
                 };
                 bd_Delete.MouseLeftButtonDown += (s, e) =>
                 {
-                    MessageBoxResult result = global::CYVATEC.DrabeNor.MsgBox.MessageBox.Show(Application.Current.MainWindow.Owner, Setting.ConfirmDeletion, Setting.Prompt, MessageBoxButton.YesNo, LangUtils.AdaptBackLangCode(CultureInfo.CurrentCulture.Name));
+                    MessageBoxResult result = global::CYVATEC.DrabeNor.MsgBox.MessageBox.Show(Application.Current.MainWindow.Owner, Resource.Setting.ConfirmDeletion, Resource.Setting.Prompt, MessageBoxButton.YesNo, LangUtils.AdaptBackLangCode(CultureInfo.CurrentCulture.Name));
                     if (result == MessageBoxResult.Yes)
                     {
                         // The full address from the hidden block is used, not the shortened
@@ -461,7 +461,7 @@ namespace CYVATEC.DrabeNor.WPF.UI
                         {
                             _isValidEmail = false;
                             txt_Write.BorderBrush = new SolidColorBrush(Colors.Red);
-                            txt_WarnMsg.Text = "   " + Setting.RepeatMailbox;
+                            txt_WarnMsg.Text = "   " + Resource.Setting.RepeatMailbox;
                             txt_WarnMsg.Visibility = Visibility.Visible;
                         }
                     }
@@ -469,7 +469,7 @@ namespace CYVATEC.DrabeNor.WPF.UI
                     {
                         _isValidEmail = false;
                         txt_Write.BorderBrush = new SolidColorBrush(Colors.Red);
-                        txt_WarnMsg.Text = "  " +Setting.MessageFormat;
+                        txt_WarnMsg.Text = "  " +Resource.Setting.MessageFormat;
                         txt_WarnMsg.Visibility = Visibility.Visible;
                     }
                 }
@@ -540,7 +540,7 @@ namespace CYVATEC.DrabeNor.WPF.UI
                     {
                         // The warning is shown on the newest row, which is the only one that can
                         // be in edit state.
-                        _txbWarn.Text= "   " + Setting.RepeatMailbox;
+                        _txbWarn.Text= "   " + Resource.Setting.RepeatMailbox;
                         _txbWarn.Visibility = Visibility.Visible;
                     }
                     else
@@ -591,7 +591,7 @@ namespace CYVATEC.DrabeNor.WPF.UI
                 {
                     _isValidEmail = false;
                     txt_Write.BorderBrush = new SolidColorBrush(Colors.Red);
-                    _txbWarn.Text = "  " + Setting.MessageFormat;
+                    _txbWarn.Text = "  " + Resource.Setting.MessageFormat;
                     _txbWarn.Visibility = Visibility.Visible;
                 }
             }

@@ -7,7 +7,6 @@ using System.Windows.Documents;
 using System.Windows.Input;
 using CYVATEC.DrabeNor.WPF.Lib;
 using CYVATEC.DrabeNor.WPF.Model;
-using CYVATEC.DrabeNor.DAO;
 using System.Windows.Threading;
 using CYVATEC.DrabeNor.MsgBox;
 using System.Threading;

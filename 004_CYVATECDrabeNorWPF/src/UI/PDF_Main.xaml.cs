@@ -145,10 +145,10 @@ CYVATEC.DrabeNor.WPF.Resource.Translate.Tips_t, MessageBoxButton.YesNo, LangUtil
 
 						if (proCount > 0)
 						{
-							projectName = currDate.ToString("yyyyMMdd") + Translate.MyFile_t + proCount;
+							projectName = currDate.ToString("yyyyMMdd") + Resource.Translate.MyFile_t + proCount;
 						}
 						else
-							projectName = currDate.ToString("yyyyMMdd") + Translate.MyFile_t;
+							projectName = currDate.ToString("yyyyMMdd") + Resource.Translate.MyFile_t;
 
 						string fileId = string.Empty;
 						string serviceCode = string.Empty;
@@ -157,7 +157,7 @@ CYVATEC.DrabeNor.WPF.Resource.Translate.Tips_t, MessageBoxButton.YesNo, LangUtil
 						if (!string.IsNullOrEmpty(info.Project.Id))
 						{
 							if (!SpellAPIAndSqlMethods.UpdateProjectCount())
-								ViewModelGlobal.WriteLog(string.Format("{0}:{1}", Translate.UpdateProjectFailure, proCount));
+								ViewModelGlobal.WriteLog(string.Format("{0}:{1}", Resource.Translate.UpdateProjectFailure, proCount));
 
 							_sesameOpen2.FlowProgress(info, fileId, address);
 						}

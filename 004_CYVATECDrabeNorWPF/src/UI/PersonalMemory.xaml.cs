@@ -9,14 +9,13 @@ using CYVATEC.DrabeNor.MsgBox;
 using System.Windows.Input;
 using System.Threading;
 using System.Linq;
-using Awesomium.Core;
 using CYVATEC.DrabeNor.WPF.ViewModel;
 using CYVATEC.DrabeNor.WPF.LingoDBServerClient;
 using System.Configuration;
 using System.Globalization;
 using CYVATEC.DrabeNor.WPF.Model;
-using CyleRo.Util;
-using TB_Language = CYVATEC.DrabeNor.WPF.Lib.TB_Language;
+using TB_Language = CYVATEC.DrabeNor.WPF.TB_Language;
+using UtiLang.Util;
 using MessageBox = CYVATEC.DrabeNor.MsgBox.MessageBox;
 namespace CYVATEC.DrabeNor.WPF.UI
 {
@@ -31,7 +30,7 @@ namespace CYVATEC.DrabeNor.WPF.UI
         private int _pageCount = int.Parse(XMLManager.GetOption().PageCount == null ? "10" : XMLManager.GetOption().PageCount);
         private long _totalPageCount = 0;
         public long _totalCount = 0;
-        private LingoDBServerClient Client_ = new LingoDBServerClient();
+        private LingoDBServerClient.LingoDBServerClient Client_ = new LingoDBServerClient.LingoDBServerClient();
         public PassportSessionID_LoginID _account = ViewModelGlobal._Account;
         public Dictionary<string,Dictionary<int,string>> _memoryLanguage = new Dictionary<string, Dictionary<int, string>>();
         public bool _b = false; // 值转换
@@ -144,7 +143,7 @@ namespace CYVATEC.DrabeNor.WPF.UI
             }
             catch (Exception ex)
             {
-                MessageBox.Show(this._mainPage.Owner,ex.ToString(), CyleRo.Util.LangUtils.AdaptBackLangCode(CultureInfo.CurrentCulture.Name));
+                MessageBox.Show(this._mainPage.Owner,ex.ToString(), UtiLang.Util.LangUtils.AdaptBackLangCode(CultureInfo.CurrentCulture.Name));
             }
         }
         
@@ -431,7 +430,7 @@ namespace CYVATEC.DrabeNor.WPF.UI
             // below applies the same rule.
             if (obj.IsDefault != 0)
             {
-                MessageBox.Show(this._mainPage.Owner, Memory.TheDefaultMemoryCanNotBeModified, CyleRo.Util.LangUtils.AdaptBackLangCode(CultureInfo.CurrentCulture.Name));
+                MessageBox.Show(this._mainPage.Owner, Memory.TheDefaultMemoryCanNotBeModified, UtiLang.Util.LangUtils.AdaptBackLangCode(CultureInfo.CurrentCulture.Name));
                 return;
             }
             MemoryEdit editPage = new MemoryEdit(this, obj);
@@ -447,7 +446,7 @@ namespace CYVATEC.DrabeNor.WPF.UI
                 MessageBox.Show(_mainPage.Owner, Memory.TheDefaultMemoryCanNotBeDeleted, LangUtils.AdaptBackLangCode(CultureInfo.CurrentCulture.Name));
                 return;
             }
-            if (MessageBox.Show(_mainPage.Owner, Memory.DeleteSelected, Memory.Prompt, MessageBoxButton.YesNo, CyleRo.Util.LangUtils.AdaptBackLangCode(CultureInfo.CurrentCulture.Name)).ToString() == "Yes")
+            if (MessageBox.Show(_mainPage.Owner, Memory.DeleteSelected, Memory.Prompt, MessageBoxButton.YesNo, UtiLang.Util.LangUtils.AdaptBackLangCode(CultureInfo.CurrentCulture.Name)).ToString() == "Yes")
             {
                 string errorCode = "";
                 if (SpellAPIAndSqlMethods.DeleteMemory(obj.Id.ToString(), ref errorCode))
@@ -501,7 +500,7 @@ namespace CYVATEC.DrabeNor.WPF.UI
                 if ((int)com_src.SelectedValue == (int)com_tgt.SelectedValue )
                 {
                     _b1 = true;
-                    MessageBox.Show(_mainPage.Owner, Memory.SourceTargetIsNot, CyleRo.Util.LangUtils.AdaptBackLangCode(CultureInfo.CurrentCulture.Name));
+                    MessageBox.Show(_mainPage.Owner, Memory.SourceTargetIsNot, UtiLang.Util.LangUtils.AdaptBackLangCode(CultureInfo.CurrentCulture.Name));
                     com_src.SelectedIndex = 0;
                     return;
                 }
@@ -520,7 +519,7 @@ namespace CYVATEC.DrabeNor.WPF.UI
                 if ((int)com_src.SelectedValue == (int)com_tgt.SelectedValue)
                 {
                     _b2 = true;
-                    MessageBox.Show(_mainPage.Owner, Memory.SourceTargetIsNot, CyleRo.Util.LangUtils.AdaptBackLangCode(CultureInfo.CurrentCulture.Name));
+                    MessageBox.Show(_mainPage.Owner, Memory.SourceTargetIsNot, UtiLang.Util.LangUtils.AdaptBackLangCode(CultureInfo.CurrentCulture.Name));
                     com_tgt.SelectedIndex = 0;
                     return;
                 }

@@ -1,7 +1,6 @@
 using System;
 using System.Threading.Tasks;
 using CYVATEC.DrabeNor.WPF.Lib;
-using CYVATEC.DrabeNor.WPF.UI.Main.CustomControl;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;

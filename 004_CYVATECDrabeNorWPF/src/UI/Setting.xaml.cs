@@ -7,13 +7,10 @@ using CYVATEC.DrabeNor.WPF.Model;
 using CYVATEC.DrabeNor.WPF.Lib;
 using CYVATEC.DrabeNor.WPF.ViewModel;
 using CYVATEC.DrabeNor.WPF.Resource;
-using CYVATEC.DrabeNor.WPF.UI.Dialog;
 using System.Windows.Media.Animation;
 using System.Text;
 using System.Timers;
 using CYVATEC.DrabeNor.Model;
-using CYVATEC.DrabeNor.WPF.WCF.Helpers;
-using CYVATEC.DrabeNor.WPF.UI.Controls;
 
 namespace CYVATEC.DrabeNor.WPF.UI
 {

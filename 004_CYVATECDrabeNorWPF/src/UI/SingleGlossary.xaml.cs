@@ -24,11 +24,7 @@ using TreeView = System.Windows.Controls.TreeView;
 using UserControl = System.Windows.Controls.UserControl;
 using VerticalAlignment = System.Windows.VerticalAlignment;
 using System.Windows.Controls;
-using TimeWindow = CYVATEC.DrabeNor.WPF.Helpers.TimeWindow;
 using System.Diagnostics;
-using CYVATEC.DrabeNor.Entity.DataModel;
-using CYVATEC.DrabeNor.WPF.ViewModel.MyMemory;
-using CYVATEC.DrabeNor.WPF.Helpers;
 using System.Windows.Controls.Primitives;
 
 namespace CYVATEC.DrabeNor.WPF.UI

@@ -5,7 +5,6 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Documents;
 using CYVATEC.DrabeNor.MsgBox;
-using CYVATEC.DrabeNor.WPF.DesktopMacro;
 using CYVATEC.DrabeNor.WPF.Lib;
 
 namespace CYVATEC.DrabeNor.WPF.UI

@@ -4,7 +4,6 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Documents;
 using mshtml;
-using Awesomium.Core;
 using CYVATEC.DrabeNor.WPF.TransSBService;
 using Awesomium.Windows.Controls;
 

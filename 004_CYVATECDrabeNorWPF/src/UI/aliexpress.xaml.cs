@@ -23,17 +23,10 @@ using System.Windows.Ink;
 using System.Windows.Input;
 using System.Windows.Markup;
 using System.Windows.Navigation;
-using CYVATEC.DrabeNor.Entity;
-using CYVATEC.DrabeNor.Entity.BLLEntity;
-using CYVATEC.DrabeNor.Fun;
-using CYVATEC.DrabeNor.IBLL;
 using CYVATEC.DrabeNor.Model;
-using CYVATEC.DrabeNor.WPF.Globle;
 using CYVATEC.DrabeNor.WPF.ViewModel;
-using CYVATEC.DrabeNor.WPF.ViewModel.Message;
 using MessageBox = System.Windows.MessageBox;
 using mshtml;
-using CYVATEC.DrabeNor.WPF.GoogleService;
 using System.ServiceModel;
 using CYVATEC.DrabeNor.WPF.TransSBService;
 namespace CYVATEC.DrabeNor.WPF.UI

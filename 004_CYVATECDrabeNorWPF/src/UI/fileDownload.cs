@@ -11,7 +11,7 @@ using System.Collections.Generic;
 using CYVATEC.DrabeNor.MsgBox;
 using CYVATEC.DrabeNor.WPF.Resource;
 using CYVATEC.DrabeNor.WPF.Lib;
-using CyleRo.Util;
+using UtiLang.Util;
 using CYVATEC.DrabeNor.WPF.Model;
 using CYVATEC.DrabeNor.WPF.ViewModel;
 using Ionic.Zip;

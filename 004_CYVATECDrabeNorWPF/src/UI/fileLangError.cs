@@ -31,14 +31,14 @@ namespace CYVATEC.DrabeNor.WPF.UI
                     // Types 0 and 2 hide the cancel button, so only the wrong-language warning
                     // offers a real choice.
                     this.btn_Cancel.Visibility = Visibility.Collapsed;
-                    this.tb_Message.Text = string.Format(Dialog.EmptyFile, System.Environment.NewLine);
+                    this.tb_Message.Text = string.Format(Resource.Dialog.EmptyFile, System.Environment.NewLine);
                     break;
                 case 1:
-                    this.tb_Message.Text = string.Format(Dialog.FileLanguageWrong, System.Environment.NewLine);
+                    this.tb_Message.Text = string.Format(Resource.Dialog.FileLanguageWrong, System.Environment.NewLine);
                     break;
                 case 2:
                     this.btn_Cancel.Visibility = Visibility.Collapsed;
-                    this.tb_Message.Text = string.Format(Dialog.FileTranslateFail, System.Environment.NewLine);
+                    this.tb_Message.Text = string.Format(Resource.Dialog.FileTranslateFail, System.Environment.NewLine);
                     break;
             }
         }

@@ -9,7 +9,6 @@ using CYVATEC.DrabeNor.WPF.Model;
 using CYVATEC.DrabeNor.WPF.ViewModel;
 using CYVATEC.DrabeNor.Model;
 using System.Windows.Interop;
-using Microsoft.Expression.Drawing.Core;
 using System.Windows.Media.Animation;
 
 namespace CYVATEC.DrabeNor.WPF.UI
@@ -49,5 +48,13 @@ namespace CYVATEC.DrabeNor.WPF.UI
             InitializeComponent();
             _filesEdit = filesEdit;
         }
+    }
+
+    /// <summary>
+    /// 我的文件“更多”页（FilesEdit 的返回页）
+    /// </summary>
+    public class UCMyFile_More : FilesMore
+    {
+        public UCMyFile_More(FilesEdit filesEdit) : base(filesEdit) { }
     }
 }

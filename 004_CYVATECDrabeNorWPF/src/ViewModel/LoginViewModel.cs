@@ -2,7 +2,6 @@ using System;
 using GalaSoft.MvvmLight.Command;
 using GalaSoft.MvvmLight.Messaging;
 using System.Windows;
-using CYVATEC.DrabeNor.Entity;
 using CYVATEC.DrabeNor.Library;
 using System.Configuration;
 using System.Net;

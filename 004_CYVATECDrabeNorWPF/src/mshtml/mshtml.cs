@@ -57,6 +57,29 @@ namespace mshtml {
     }
     
     /// <summary>
+    /// The script element coclass as its dispinterface DispHTMLScriptElement.
+    /// </summary>
+    [ComImport()]
+    [Guid("3050F530-98B5-11CF-BB82-00AA00BDCE0B")]
+    [InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
+    [TypeIdentifier()]
+    public interface HTMLScriptElement : IHTMLDOMNode {
+        
+        [DispId(1006)]
+        string text {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            [DispId(1006)]
+            [return: MarshalAs(UnmanagedType.BStr)]
+            get;
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            [DispId(1006)]
+            [param: In()]
+            [param: MarshalAs(UnmanagedType.BStr)]
+            set;
+        }
+    }
+    
+    /// <summary>
     /// The iframe element coclass as its dispinterface DispHTMLIFrame.
     /// </summary>
     [ComImport()]

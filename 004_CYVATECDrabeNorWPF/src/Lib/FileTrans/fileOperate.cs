@@ -6,7 +6,6 @@ using Microsoft.Win32;
 using Ionic.Zip;
 using ZipFileDispose;
 using CYVATEC.DrabeNor.WPF.SoapHubServiceClient;
-using CYVATEC.DrabeNor.WPF.DialogUserControl;
 using System.Windows.Media.Imaging;
 
 namespace CYVATEC.DrabeNor.WPF.Lib.FileTrans

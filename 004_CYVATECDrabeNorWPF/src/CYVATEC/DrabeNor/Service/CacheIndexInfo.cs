@@ -1,7 +1,4 @@
 using System.Collections.Concurrent;
-using CYVATEC.DrabeNor.Entity;
-using CYVATEC.DrabeNor.MongoDBInterface;
-using CYVATEC.DrabeNor.MsgBoxLib;
 using CYVATEC.DrabeNor.Service;
 using CYVATEC.DrabeNor.WPF.Resource;
 

@@ -1,3 +1,4 @@
+using ICSharpCode.SharpZipLib.Core;
 namespace FenreNo.SharpZipLib.Core
 {
     public delegate void CompletedFileHandler(object sender, ScanEventArgs e);

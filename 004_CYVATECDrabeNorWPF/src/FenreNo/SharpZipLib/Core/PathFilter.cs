@@ -1,3 +1,4 @@
+using ICSharpCode.SharpZipLib.Core;
 using System;
 using System.IO;
 
