@@ -7,6 +7,19 @@ namespace CYVATEC.DrabeNor.Tests
     {
         public static string Bin = AppDomain.CurrentDomain.BaseDirectory;
 
+        /// <summary>
+        /// 004 reads BaseDirectory + "Data/..."; under Mono the test domain's base has no trailing slash, so the
+        /// shipped Data folder is also laid where those paths lead.
+        /// </summary>
+        public static void Data()
+        {
+            string target = Bin + "Data";
+            if (Directory.Exists(target)) return;
+            Directory.CreateDirectory(target);
+            foreach (string file in Directory.GetFiles(Path.Combine(Bin, "Data")))
+                File.Copy(file, Path.Combine(target, Path.GetFileName(file)));
+        }
+
         public static string Root
         {
             get
