@@ -286,7 +286,7 @@ namespace CYVATEC.DrabeNor.WPF
                     }
                     else
                     {
-                        r =new Regex(@"u=(.*?)");
+                        r =new Regex(@"u=(.*)");
                     }
                     m = r.Match(url);
                     url = m.Value;
@@ -358,7 +358,7 @@ namespace CYVATEC.DrabeNor.WPF
                 }
                 else
                 {
-                    r = new Regex(@"u=(.*?)");
+                    r = new Regex(@"u=(.*)");
                 }
                 Match m = r.Match(url);
                 url = m.Value;

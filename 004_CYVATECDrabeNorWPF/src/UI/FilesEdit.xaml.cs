@@ -1353,8 +1353,8 @@ namespace CYVATEC.DrabeNor.WPF.UI
         /// Splits the text on the current search key and rebuilds it as runs. Plain pieces are
         /// grey; every occurrence of the key becomes a red run tagged "highLight". The tag is what
         /// ChangeFirstRun and ReplaceTgtText look for. For example, with key "ab", "xabyab" splits
-        /// into {"x","y",""}, which gives runs x, ab, y, ab. The last piece is empty, so the final
-        /// branch adds the trailing key run. highLight reports whether any key run was added.
+        /// into {"x","y",""}, which gives runs x, ab, y, ab; the empty last piece adds nothing.
+        /// highLight reports whether any key run was added.
         /// </summary>
         private TextBlock emStr(TextBlock tx, out bool highLight)
         {
@@ -1384,21 +1384,13 @@ namespace CYVATEC.DrabeNor.WPF.UI
 
 
             }
-            // An empty last piece means the text ended with the key. That occurrence has not been
-            // written by the loop, so it is added here instead.
+            // The loop has written every occurrence of the key; an empty last piece (the text
+            // ended with the key) adds nothing.
             if (tags[tags.Length - 1] != string.Empty)
             {
                 _sSplitRun = new Run(tags[tags.Length - 1]);
                 _sSplitRun.Foreground = new SolidColorBrush((Color)ColorConverter.ConvertFromString("#898989"));
                 tx.Inlines.Add(_sSplitRun);
-            }
-            else
-            {
-                _sSplitRun = new Run(_fileFragmentSearch.TgtTextKey);
-                _sSplitRun.Foreground = Brushes.Red;
-                _sSplitRun.Tag = "highLight";
-                tx.Inlines.Add(_sSplitRun);
-                highLight = true;
             }
 
             return tx;

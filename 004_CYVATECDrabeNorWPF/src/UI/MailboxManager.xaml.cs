@@ -266,7 +266,7 @@ namespace CYVATEC.DrabeNor.WPF.UI
             r1.Height = new GridLength(30, GridUnitType.Pixel);
             grid.RowDefinitions.Add(r1);
             RowDefinition r2 = new RowDefinition();
-            r1.Height = new GridLength(1, GridUnitType.Auto);
+            r2.Height = new GridLength(1, GridUnitType.Auto);
             grid.RowDefinitions.Add(r2);
 
             TextBlock txt_Viewers = new TextBlock()

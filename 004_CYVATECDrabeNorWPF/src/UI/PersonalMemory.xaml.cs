@@ -415,7 +415,7 @@ namespace CYVATEC.DrabeNor.WPF.UI
                         }
                         _memoryLanguage.Add(obj.Id.ToString(), ddict);
                     }
-                    dicLan = _memoryLanguage[obj.Id.ToString()];
+                    dicLan = new Dictionary<int, string>(_memoryLanguage[obj.Id.ToString()]);
                 }
                 // The entry with key 0 stands for "Any". Sorting by key puts it first.
                 dicLan.Add(0, Memory.Any);
@@ -453,8 +453,8 @@ namespace CYVATEC.DrabeNor.WPF.UI
                 {
 
                     // If the deleted row was the last one on the page, the view steps back one
-                    // page so it does not land on an empty page.
-                    if(dataGrid1.Items.Count <= 1)
+                    // page (never before page 1) so it does not land on an empty page.
+                    if(dataGrid1.Items.Count <= 1 && _pageIndex > 1)
                         _pageIndex--;
                     // The pause blocks the UI thread for two seconds before reloading, so the list
                     // is fetched again only after the delete.

@@ -210,7 +210,7 @@ namespace CYVATEC.DrabeNor.WPF.UI
             srcLangStr = string.Empty;
             // "<" in the selected text is replaced before the text goes out as a request
             // parameter.
-            srcLangStr = e.sText.Replace("<", "%2F");
+            srcLangStr = e.sText.Replace("<", "%3C");
             this.Top = sesameOpen2.y + 10;
             this.Left = sesameOpen2.x;
 
