@@ -9,15 +9,14 @@ namespace CYVATEC.DrabeNor.Tests
 
         /// <summary>
         /// 004 reads BaseDirectory + "Data/..."; under Mono the test domain's base has no trailing slash, so the
-        /// shipped Data folder is also laid where those paths lead.
+        /// shipped Data folder is also laid, afresh, where those paths lead.
         /// </summary>
         public static void Data()
         {
             string target = Bin + "Data";
-            if (Directory.Exists(target)) return;
             Directory.CreateDirectory(target);
             foreach (string file in Directory.GetFiles(Path.Combine(Bin, "Data")))
-                File.Copy(file, Path.Combine(target, Path.GetFileName(file)));
+                File.Copy(file, Path.Combine(target, Path.GetFileName(file)), true);
         }
 
         public static string Root
