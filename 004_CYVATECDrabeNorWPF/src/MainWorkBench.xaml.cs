@@ -510,10 +510,8 @@ namespace CYVATEC.DrabeNor.WPF
 
         private void MenuItem_Logout_Click(object sender, RoutedEventArgs e)
         {
-            // The mutex is released before Restart so the new process can acquire it.
-            App._mutex.ReleaseMutex();
-            System.Windows.Forms.Application.Restart();
-            Application.Current.Shutdown();
+            // Releases the mutex before restarting, so the new process can acquire it.
+            WindowBase.Restart();
         }
     }
 }

@@ -248,7 +248,7 @@ namespace CYVATEC.DrabeNor.WPF.Lib
             return baseDir + fileName;
         }
 
-        private static void ExtractZipTo(ZipFile zip, string targetDir)
+        internal static void ExtractZipTo(ZipFile zip, string targetDir)
         {
             // The root is made absolute and always ends in one separator, so the prefix test below
             // cannot match a sibling folder whose name merely starts with the same text, such as

@@ -29,7 +29,7 @@ namespace ZipFileDispose
         {
             using (ZipFile zip = ZipFile.Read(zipPath, new ReadOptions { Encoding = Encoding.Default }))
             {
-                zip.ExtractAll(outPath, ExtractExistingFileAction.OverwriteSilently);
+                CYVATEC.DrabeNor.WPF.Lib.SpellAPIAndSqlMethods.ExtractZipTo(zip, outPath);
             }
             return outPath;
         }
