@@ -20,9 +20,8 @@ namespace CYVATEC.DrabeNor.WPF
             if (!string.IsNullOrEmpty(ViewModelGlobal._OptionInfo.CultureName))
                 Thread.CurrentThread.CurrentCulture = Thread.CurrentThread.CurrentUICulture = new CultureInfo(ViewModelGlobal._OptionInfo.CultureName);
 
-            bool createdNew;
-            _mutex = new Mutex(true, "SesameTranslate", out createdNew);
-            if (!createdNew)
+            _mutex = new Mutex(false, "SesameTranslate");
+            if (!_mutex.WaitOne(0))
             {
                 MessageBox.Show(Resource.Login.ProgramIsRun);
                 Shutdown();

@@ -361,7 +361,7 @@ namespace CYVATEC.DrabeNor.WPF.Lib
         #region 添加备注
         /// <summary>
         /// Returns false for an empty body, a literal "null" body or unparsable JSON. Only a Result
-        /// of "true" with a ServiceCode of 0 or no ServiceCode counts as success.
+        /// that Convert.ToBoolean reads as true ("true" in any case, or a JSON true) with a ServiceCode of 0 or no ServiceCode counts as success.
         /// </summary>
         public static bool InsertSecCom(string id, string note)
         {

@@ -49,7 +49,8 @@ namespace CYVATEC.DrabeNor.WPF.Lib
                 try
                 {
                     BaseResult task = JsonConvert.DeserializeObject<BaseResult>(result);
-                    // Success needs a missing or zero ServiceCode and a Result of exactly "true".
+                    // Success needs a missing or zero ServiceCode and a Result that Convert.ToBoolean reads as true
+                    // ("true" in any case, or a JSON true).
                     // Any other reply, or a parse failure, ends in false.
                     if (task != null && (task.ServiceCode == 0 || task.ServiceCode == null) && Convert.ToBoolean(task.Result)) return true;
                 }

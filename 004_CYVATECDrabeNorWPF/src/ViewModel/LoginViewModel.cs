@@ -71,7 +71,7 @@ namespace CYVATEC.DrabeNor.WPF.ViewModel
 
                 var filePath = string.Format("{1}Images/{0}/loginLogo.jpeg", companyPath, AppDomain.CurrentDomain.BaseDirectory);
                 if (System.IO.File.Exists(filePath))
-                    _login.PicPath = string.Format("{1}Images/{0}/loginLogo.jpeg", _login.Email, AppDomain.CurrentDomain.BaseDirectory);
+                    _login.PicPath = filePath;
                 else
                 {
                     _login.PicPath = "pack://application:,,,/Images/loginLogo.png"; 
