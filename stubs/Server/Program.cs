@@ -140,7 +140,7 @@ namespace CYVATEC.DrabeNor.Server
             ["8081 /userproject/getuserproject"] = r =>
             {
                 JObject account = FindAccount((string)r.Body["account"]);
-                if (account == null) return new JObject { { "Code", 0 }, { "Message", "no such account" } };
+                if (account == null) return NoAccount();
                 return new JObject
                 {
                     { "Code", 1 },
@@ -151,7 +151,7 @@ namespace CYVATEC.DrabeNor.Server
             ["8081 /account/getmodelbyaccount"] = r =>
             {
                 JObject account = FindAccount(r.Query["account"]);
-                if (account == null) return new JObject { { "Code", 0 }, { "Message", "no such account" } };
+                if (account == null) return NoAccount();
                 return new JObject
                 {
                     { "Code", 1 }, { "Message", "" },
@@ -162,7 +162,7 @@ namespace CYVATEC.DrabeNor.Server
             ["8081 /account/updatelangueitem"] = r =>
             {
                 JObject account = FindAccount((string)r.Body["Account"]);
-                if (account == null) return new JObject { { "Code", 0 }, { "Message", "no such account" } };
+                if (account == null) return NoAccount();
                 account["LangueSetting"] = r.Body["LangueSetting"];
                 account["LastUpdateDt"] = DateTime.Now;
                 return new JObject { { "Code", 1 }, { "Message", "" } };
@@ -307,7 +307,7 @@ namespace CYVATEC.DrabeNor.Server
             ["8082 /api/Project/FindProjectTaskF"] = r =>
             {
                 string pid = (string)r.Body["PId"];
-                if (!All("Projects").Any(p => (string)p["Id"] == pid)) return Code(NoProject);
+                if (FindProject(pid) == null) return Code(NoProject);
                 var reply = Code(0);
                 reply["TaskFileL"] = new JArray(All("Tasks").Where(t => (string)t["TaskInfo"]["PId"] == pid));
                 return reply;
@@ -315,8 +315,8 @@ namespace CYVATEC.DrabeNor.Server
             ["8082 /api/Project/RemoveProjectByParas"] = r =>
             {
                 string pid = (string)r.Body["PId"];
-                JObject project = All("Projects").FirstOrDefault(p => (string)p["Id"] == pid && (string)p["CompanyKey"] == (string)r.Body["CompanyKey"]);
-                if (project == null) return Code(NoProject);
+                JObject project = FindProject(pid);
+                if (project == null || (string)project["CompanyKey"] != (string)r.Body["CompanyKey"]) return Code(NoProject);
                 project.Remove();
                 foreach (var task in All("Tasks").Where(t => (string)t["TaskInfo"]["PId"] == pid).ToList()) task.Remove();
                 foreach (var segment in All("Fragments").Where(f => (string)f["PId"] == pid).ToList()) segment.Remove();
@@ -346,7 +346,7 @@ namespace CYVATEC.DrabeNor.Server
             },
             ["8082 /api/FileFragment/TransUpdate"] = r =>
             {
-                JObject segment = All("Fragments").FirstOrDefault(f => (string)f["Id"] == (string)r.Body["id"]);
+                JObject segment = FindSegment((string)r.Body["id"]);
                 if (segment == null) return Code(NoSegment);
                 segment["Fragment"]["CandidateTgt"] = segment["Fragment"]["Tgt"] = r.Body["tgtText"];
                 segment["Fragment"]["HasFY"] = true;
@@ -369,10 +369,10 @@ namespace CYVATEC.DrabeNor.Server
             // 与句段原文相近的记忆库句对（公司的记忆库，按任务的语言方向），相似度高者在前
             ["8082 /api/FileFragment/Search"] = r =>
             {
-                JObject segment = All("Fragments").FirstOrDefault(f => (string)f["Id"] == (string)r.Body["fileFragmentId"]);
+                JObject segment = FindSegment((string)r.Body["fileFragmentId"]);
                 if (segment == null) return new JObject { { "ErrorCode", NoSegment.ToString() }, { "Count", 0 }, { "Data", new JArray() } };
                 string source = (string)segment["Fragment"]["Src"];
-                string company = (string)All("Projects").FirstOrDefault(p => (string)p["Id"] == (string)segment["PId"])?["CompanyKey"];
+                string company = (string)FindProject((string)segment["PId"])?["CompanyKey"];
                 var matches = Pairs((int)r.Body["langNo"], (int)r.Body["tgtLangNo"], c => (string)FindMemory((string)c["MemoryId"])["Memory"]["CompanyKey"] == company, null)
                     .Select(c => new { Pair = c, Score = Similarity((string)c["SrcText"], source) })
                     .Where(m => m.Score >= 50).OrderByDescending(m => m.Score)
@@ -391,7 +391,7 @@ namespace CYVATEC.DrabeNor.Server
             },
             ["8082 /api/FileFragment/EditFileFragmentSecComs"] = r =>
             {
-                JObject segment = All("Fragments").FirstOrDefault(f => (string)f["Id"] == (string)r.Body["id"]);
+                JObject segment = FindSegment((string)r.Body["id"]);
                 if (segment == null) return Code(NoSegment);
                 var notes = (JArray)segment["Fragment"]["SegComs"];
                 if ((bool)r.Body["isCreate"])
@@ -438,6 +438,8 @@ namespace CYVATEC.DrabeNor.Server
 
         static JObject Code(int code, JToken result = null) => new JObject { { "ServiceCode", code }, { "Result", result ?? "" } };
 
+        static JObject NoAccount() => new JObject { { "Code", 0 }, { "Message", "no such account" } };
+
         static string NewId() => Guid.NewGuid().ToString("N");
 
         static IEnumerable<T> Paged<T>(IEnumerable<T> items, int page, int size) => items.Skip((Math.Max(page, 1) - 1) * size).Take(size);
@@ -449,6 +451,10 @@ namespace CYVATEC.DrabeNor.Server
             new[] { "Login", "Account", "Email" }.Any(n => string.Equals((string)a[n], name, StringComparison.OrdinalIgnoreCase)));
 
         static JObject FindMemory(string id) => All("Memories").FirstOrDefault(m => (string)m["Memory"]["Id"] == id);
+
+        static JObject FindProject(string id) => All("Projects").FirstOrDefault(p => (string)p["Id"] == id);
+
+        static JObject FindSegment(string id) => All("Fragments").FirstOrDefault(f => (string)f["Id"] == id);
 
         static JObject FindTask(string id) => All("Tasks").FirstOrDefault(t => (string)t["TaskInfo"]["Id"] == id);
 
