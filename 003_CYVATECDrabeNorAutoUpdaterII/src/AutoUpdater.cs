@@ -35,11 +35,11 @@ namespace CYVATEC.DrabeNor.AutoUpdaterII
              Version procVersion = Assembly.GetExecutingAssembly().GetName().Version;
 
             UpdateInfo updateInfo=e.UpdateInfos;
-            // && binds tighter than ||. No window opens when a minimum version is set and this
-            // assembly is older than it, or when this assembly is already at or above AppVersion.
+            // && binds tighter than ||. No window opens only when this assembly is already at or
+            // above AppVersion and is not older than a set minimum version.
             // For example, 1.2 against AppVersion 1.3 with no minimum opens the window.
-            if (updateInfo.RequiredMinVersion != null && procVersion < updateInfo.RequiredMinVersion 
-                ||procVersion>=updateInfo.AppVersion)
+            if ((updateInfo.RequiredMinVersion == null || procVersion >= updateInfo.RequiredMinVersion) 
+                && procVersion>=updateInfo.AppVersion)
             {
                 System.Windows.Threading.Dispatcher.CurrentDispatcher.BeginInvoke(new Action(() =>
                 {
