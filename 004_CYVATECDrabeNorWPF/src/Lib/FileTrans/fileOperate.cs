@@ -138,6 +138,7 @@ namespace CYVATEC.DrabeNor.WPF.Lib.FileTrans
                     FileStream fs = new FileStream(filename, FileMode.Open, FileAccess.Read);
                     StreamReader sr = new StreamReader(fs);
                     string strread = sr.ReadToEnd();
+                    sr.Close();
                     re = new System.Text.RegularExpressions.Regex(@"/Type\s*/Page[^s]");
                     System.Text.RegularExpressions.MatchCollection mc = re.Matches(strread);
                     return mc.Count;
@@ -162,8 +163,8 @@ namespace CYVATEC.DrabeNor.WPF.Lib.FileTrans
 
             if (sfd.ShowDialog()==true)
             {
-                string path = sfd.FileName.ToString().Replace(filename, "");
-                File.Copy(fullpath,path + Path.GetFileName(fullpath), true);
+                string path = Path.GetDirectoryName(sfd.FileName.ToString());
+                File.Copy(fullpath, Path.Combine(path, Path.GetFileName(fullpath)), true);
             }
         }
 
