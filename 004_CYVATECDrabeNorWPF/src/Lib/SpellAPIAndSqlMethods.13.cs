@@ -143,7 +143,7 @@ namespace CYVATEC.DrabeNor.WPF.Lib
                         {"FileID",task.OriginalFile},
                         {"TaskID",task.Id},
                         {"SrcLang",_languangList.Find(o=>o.No == pModel.SrcLanguage).Code},
-                        {"TgtLang",_languangList.Find(o=>o.No == pModel.TgtLanguage[0]).Code},
+                        {"TgtLang",_languangList.Find(o=>o.No == task.TgtLangNo).Code},
                         { "RestoreMode",pModel.Project.RestoreMode}
                     });
 
@@ -206,22 +206,16 @@ namespace CYVATEC.DrabeNor.WPF.Lib
 
             //Trans_Tasks
             JArray transTaskArray = new JArray();
-            JArray tgtCultureList = new JArray();
-            // Every task gets the same region list, taken from the first target language only;
-            // later entries in pModel.TgtLanguage are never sent.
-            _languangList.Find(o => o.No == pModel.TgtLanguage[0]).CultureCode.ToList().ForEach(x =>
-            {
-                tgtCultureList.Add(x);
-            });
+            // Each task gets the region list of its own target language.
             foreach (var tmp in rePInfo.Tasks)
             {
                 transTaskArray.Add(new JObject() {
                 {"OriginalFile",tmp.OriginalFile} ,
                 {"TaskId",tmp.Id} ,
                 {"SubProjectId",1} ,
-                {"TgtLangCode",_languangList.Find(o => o.No == pModel.TgtLanguage[0]).Code} ,
-                {"TgtLangNo",pModel.TgtLanguage[0]} ,
-                {"TgtRegion",tgtCultureList},
+                {"TgtLangCode",_languangList.Find(o => o.No == tmp.TgtLangNo).Code} ,
+                {"TgtLangNo",tmp.TgtLangNo} ,
+                {"TgtRegion",new JArray(_languangList.Find(o => o.No == tmp.TgtLangNo).CultureCode.ToList())},
                 });
             }
 
@@ -286,7 +280,7 @@ namespace CYVATEC.DrabeNor.WPF.Lib
                         {"FileID",task.OriginalFile},
                         {"TaskID",task.Id},
                         {"SrcLang",_languangList.Find(o=>o.No == pModel.SrcLanguage).Code},
-                        {"TgtLang",_languangList.Find(o=>o.No == pModel.TgtLanguage[0]).Code},
+                        {"TgtLang",_languangList.Find(o=>o.No == task.TgtLangNo).Code},
                         { "RestoreMode",pModel.Project.RestoreMode}
                     });
             }
@@ -326,22 +320,16 @@ namespace CYVATEC.DrabeNor.WPF.Lib
 
             //Trans_Tasks
             JArray transTaskArray = new JArray();
-            JArray tgtCultureList = new JArray();
-            // Region list comes only from TgtLanguage[0], as in the PDF flow, and every task entry
-            // shares the same JArray contents.
-            _languangList.Find(o => o.No == pModel.TgtLanguage[0]).CultureCode.ToList().ForEach(x =>
-            {
-                tgtCultureList.Add(x);
-            });
+            // Each task gets the region list of its own target language.
             foreach (var tmp in rePInfo.Tasks)
             {
                 transTaskArray.Add(new JObject() {
                 {"OriginalFile",tmp.OriginalFile} ,
                 {"TaskId",tmp.Id} ,
                 {"SubProjectId",1} ,
-                {"TgtLangCode",_languangList.Find(o => o.No == pModel.TgtLanguage[0]).Code} ,
-                {"TgtLangNo",pModel.TgtLanguage[0]} ,
-                {"TgtRegion",tgtCultureList},
+                {"TgtLangCode",_languangList.Find(o => o.No == tmp.TgtLangNo).Code} ,
+                {"TgtLangNo",tmp.TgtLangNo} ,
+                {"TgtRegion",new JArray(_languangList.Find(o => o.No == tmp.TgtLangNo).CultureCode.ToList())},
                 });
             }
 
