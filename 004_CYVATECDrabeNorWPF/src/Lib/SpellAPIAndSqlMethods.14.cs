@@ -198,6 +198,8 @@ namespace CYVATEC.DrabeNor.WPF.Lib
             dicString["PId"] = pId;
             var jsonS = JsonConvert.SerializeObject(dicString);
             var getPByIDJson = HttpApi.postWebRequest(string.Format("{0}Project/FindProjectTaskF", newAPiUrl), JsonConvert.SerializeObject(dicString));
+            if (string.IsNullOrEmpty(getPByIDJson) || getPByIDJson == "null" || getPByIDJson.IndexOf(HttpApi.NetErrorDiscription) > -1)
+                return null;
             var jo = JObject.Parse(getPByIDJson);
             // A ServiceCode of "0" means success. Any other code is handed back through errorCode
             // and the method returns null.
@@ -237,6 +239,8 @@ namespace CYVATEC.DrabeNor.WPF.Lib
             dicString["PId"] = id;
             var jsonS = JsonConvert.SerializeObject(dicString);
             var getPByIDJson = HttpApi.postWebRequest(string.Format("{0}Project/FindProjectTaskF", newAPiUrl), JsonConvert.SerializeObject(dicString));
+            if (string.IsNullOrEmpty(getPByIDJson) || getPByIDJson == "null" || getPByIDJson.IndexOf(HttpApi.NetErrorDiscription) > -1)
+                return null;
             var jo = JObject.Parse(getPByIDJson);
             // Unlike GetFileInfoByProject, only ServiceCode is checked here, and a result with a
             // null TaskFileL is still returned.
@@ -267,7 +271,7 @@ namespace CYVATEC.DrabeNor.WPF.Lib
             dicString["PId"] = id;
             var jsonS = JsonConvert.SerializeObject(dicString);
             var getPByIDJson = HttpApi.postWebRequest(string.Format("{0}Project/FindProjectTaskF", newAPiUrl), JsonConvert.SerializeObject(dicString));
-            if (!string.IsNullOrEmpty(getPByIDJson) && getPByIDJson != "null")
+            if (!string.IsNullOrEmpty(getPByIDJson) && getPByIDJson != "null" && getPByIDJson.IndexOf(HttpApi.NetErrorDiscription) < 0)
             {
                 var fData = JsonConvert.DeserializeObject<List_SearchTaskF>(getPByIDJson);
                 if (fData != null && fData.TaskFileL != null)
