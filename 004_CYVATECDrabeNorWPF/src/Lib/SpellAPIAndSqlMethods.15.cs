@@ -85,10 +85,8 @@ namespace CYVATEC.DrabeNor.WPF.Lib
             var result = Newtonsoft.Json.JsonConvert.DeserializeObject<Model.BaseResult>(josnString);
             if (result != null && result.ServiceCode == 0)
             {
-                // The count sent back is raised by one before returning, so a service count of 4
-                // comes back as 5; any caller that needs the service's own figure must subtract
-                // one.
-                return Convert.ToInt32(result.Result) + 1;
+                // The count sent back by the service is returned as it is.
+                return Convert.ToInt32(result.Result);
             }
             // -1 means the service rejected the query or gave no result, which keeps it apart from
             // a real count.
