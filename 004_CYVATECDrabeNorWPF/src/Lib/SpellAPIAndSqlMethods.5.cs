@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Data;
 using System.Data.SQLite;
 using System.IO;
@@ -324,9 +325,8 @@ namespace CYVATEC.DrabeNor.WPF.Lib
                 Page = 1,
                 Orderby = new Dictionary<string, int>() { { "CreateDate", 1 } }
             }, out l);
-            // A non-null but empty MemoryList would throw on index 0; only a null list yields
-            // null.
-            return listmemory.MemoryList == null ? null : listmemory.MemoryList[0];
+            // A null or empty MemoryList yields null.
+            return listmemory.MemoryList == null ? null : listmemory.MemoryList.FirstOrDefault();
         }
 
         /// <summary>
