@@ -56,7 +56,7 @@ namespace CYVATEC.DrabeNor.WPF.Lib
                 { "EndTime" , memorySearch.EndTime},
                 { "StartTime", memorySearch.StartTime},
                 { "CompanyKey", ""},
-                { "Orderby", jsonObjectArrayOrder[0]}
+                { "Orderby", jsonObjectArrayOrder.Count > 0 ? jsonObjectArrayOrder[0] : null}
             };
             // With no user name the search runs across the company, preferring the parent company
             // key when one is set.
