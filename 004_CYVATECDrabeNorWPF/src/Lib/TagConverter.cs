@@ -39,7 +39,7 @@ namespace CYVATEC.DrabeNor.WPF.Lib
                             int i = -1;
                             // Lazy matching takes each tag separately, so "<b>x</b>" gives two
                             // entries, "<b>" as {0} and "</b>" as {1}.
-                            txt = System.Text.RegularExpressions.Regex.Replace(txt, @"<.*?>|&lt;.*?>|&lt;.*?&gt;", m =>
+                            txt = System.Text.RegularExpressions.Regex.Replace(txt, @"<.*?>|&lt;[^<>]*?&gt;|&lt;[^<>]*?>", m =>
                             {
                                 i++;
                                 capturedList1.Add(m.Value);
@@ -65,7 +65,7 @@ namespace CYVATEC.DrabeNor.WPF.Lib
                             {
                                 j++;
                                 capturedList2.Add(m.Value);
-                                if (System.Text.RegularExpressions.Regex.IsMatch(m.Value, @"<[/]+?>"))
+                                if (System.Text.RegularExpressions.Regex.IsMatch(m.Value, @"<[^/]+?>"))
                                     tagTypeList2.Add(TagType.Begin);
                                 else if (System.Text.RegularExpressions.Regex.IsMatch(m.Value, @"</.+?>"))
                                     tagTypeList2.Add(TagType.End);
@@ -120,21 +120,21 @@ namespace CYVATEC.DrabeNor.WPF.Lib
                     switch (to)
                     {
                         case TagClass.PlaceHolder:
-                            // This result is replaced below, because the next regex reads text
-                            // rather than txt.
+                            // Existing "{n}" become "<n>" so the tag regex below captures them
+                            // as tags.
                             txt = System.Text.RegularExpressions.Regex.Replace(text, @"{\d+}", m => m.Value.Replace("{", "<").Replace("}", ">"));
                             int i = -1;
                             TagConvertCache cachePh = new TagConvertCache();
                             List<string> capturedList3 = new List<string>();
                             List<TagType> tagTypeList3 = new List<TagType>();
 
-                            txt = System.Text.RegularExpressions.Regex.Replace(text, @"<.*?>|&lt;.*?>|&lt;.*?&gt;", m =>
+                            txt = System.Text.RegularExpressions.Regex.Replace(txt, @"<.*?>|&lt;[^<>]*?&gt;|&lt;[^<>]*?>", m =>
                             {
                                 i++;
                                 capturedList3.Add(m.Value);
                                 // A tag whose text has no slash counts as Begin, a tag starting
                                 // "</" as End, and others such as "<x/>" as StandAlone.
-                                if (System.Text.RegularExpressions.Regex.IsMatch(m.Value, @"<[^/]+?[^/]>"))
+                                if (System.Text.RegularExpressions.Regex.IsMatch(m.Value, @"<[^/]+?>"))
                                     tagTypeList3.Add(TagType.Begin);
                                 else if (System.Text.RegularExpressions.Regex.IsMatch(m.Value, @"</.+?>"))
                                     tagTypeList3.Add(TagType.End);
