@@ -72,7 +72,7 @@ namespace CYVATEC.DrabeNor.WPF
             IntPtr intptr = Marshal.SecureStringToBSTR(PB_Password.SecurePassword);
             string sPwd = Marshal.PtrToStringBSTR(intptr);
             //sPwd 为明文密码
-            if (string.IsNullOrEmpty(sPwd) || sPwd != "123456")
+            if (string.IsNullOrEmpty(sPwd))
             {
                 MessageBox.Show("请输入密码", "提示", MessageBoxButton.OK, MessageBoxImage.Asterisk);
             }
@@ -172,11 +172,13 @@ namespace CYVATEC.DrabeNor.WPF
             {
                 Thread thread = new Thread(() =>
                     {
+                      try
+                      {
                         string posturl = string.Format("{0}{1}", ConfigurationManager.AppSettings["webServiceUrl"], "userproject/getuserproject");
                         JObject js = new JObject();
                         js.Add("account", name);
                         string datas = HttpApi.postWebRequest(posturl, js.ToString());
-                        if (datas.IndexOf(HttpApi.NetErrorDiscription) > -1 || datas == null)
+                        if (datas == null || datas.IndexOf(HttpApi.NetErrorDiscription) > -1)
                         {
                             _loginViewModel._login.PicPath = "pack://application:,,,/Images/loginLogo.png";
                         }
@@ -213,6 +215,11 @@ namespace CYVATEC.DrabeNor.WPF
                                 _loginViewModel._login.PicPath = "pack://application:,,,/Images/loginLogo.png";
                             }
                         }
+                      }
+                      catch (Exception)
+                      {
+                          _loginViewModel._login.PicPath = "pack://application:,,,/Images/loginLogo.png";
+                      }
                     });
                 thread.Start();
             }
