@@ -169,7 +169,7 @@ namespace CYVATEC.DrabeNor.WPF
             if (msg == WM_NCHITTEST)
             {
                 //解析出鼠标的坐标
-                mousePoint.X = lParam.ToInt32() & 0xFFFF;
+                mousePoint.X = (short)(lParam.ToInt32() & 0xFFFF);
                 // lParam packs screen x in the low 16 bits and y in the high 16 bits.
                 mousePoint.Y = lParam.ToInt32() >> 16;
 
@@ -503,7 +503,7 @@ namespace CYVATEC.DrabeNor.WPF
             // The passport travels as Base64 of its UTF-8 bytes.
             var encodeString = Convert.ToBase64String(Encoding.UTF8.GetBytes(account.Passport));
             // "account/sso" is appended directly, so _webUrl must end with a slash.
-            string sso = string.Format("{0}account/sso?account={1}&passport={2}&language={3}&url={4}&appid={5}&clientid={6}", SpellAPIAndSqlMethods._webUrl, account.Account, encodeString, mylanguage, type, Model_ProductInfo.AppId, Model_ProductInfo.ClientId);
+            string sso = string.Format("{0}account/sso?account={1}&passport={2}&language={3}&url={4}&appid={5}&clientid={6}", SpellAPIAndSqlMethods._webUrl, HttpUtility.UrlEncode(account.Account), HttpUtility.UrlEncode(encodeString), mylanguage, type, Model_ProductInfo.AppId, Model_ProductInfo.ClientId);
             WindowBase.OpenUrl(sso);
 
         }
