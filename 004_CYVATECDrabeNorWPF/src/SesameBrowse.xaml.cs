@@ -34,9 +34,9 @@ namespace CYVATEC.DrabeNor.WPF
         /// </summary>
         int count = 1;
         /// <summary>
-        /// Set to 1 after a favourite is deleted, so menuitemClick does not navigate on the same
-        /// click. The delete item sits inside the favourite's menu item, and its Click bubbles up
-        /// to that item.
+        /// Set to 1 after a favourite in the overflow menu is deleted, so menuitemClick does not
+        /// navigate on the same click; menuitemClick then clears it. The delete item sits inside
+        /// the favourite's menu item, and its Click bubbles up to that item.
         /// </summary>
         int num = 0;
         public sesameBrowse()
@@ -334,8 +334,8 @@ namespace CYVATEC.DrabeNor.WPF
         {
             WebBrowser webBrowser = sender as WebBrowser;
             if (webBrowser == null) return;
-            // The header of the selected tab is set, whichever browser raised the event.
-            Wpf.Controls.TabItem tabItem = tabControl.SelectedItem as Wpf.Controls.TabItem;
+            // The header of the tab that holds the browser that raised the event is set.
+            Wpf.Controls.TabItem tabItem = tabControl.Items.OfType<Wpf.Controls.TabItem>().FirstOrDefault(t => t.Content is System.Windows.Forms.Integration.WindowsFormsHost && ((System.Windows.Forms.Integration.WindowsFormsHost)t.Content).Child == webBrowser);
             TextBlock textBlock = new TextBlock();
             textBlock.Text = webBrowser.DocumentTitle;
             textBlock.TextTrimming = TextTrimming.CharacterEllipsis;
@@ -346,6 +346,7 @@ namespace CYVATEC.DrabeNor.WPF
         {
             WebBrowser webBrowser = sender as WebBrowser;
             if (webBrowser == null) return;
+            if (webBrowser != GetCurrentWebBrowser()) return;
             string url = webBrowser.Url.ToString();
             // Only the http form of the translation host is unwrapped here;
             // tabControl_SelectionChanged checks the https form.
@@ -365,7 +366,8 @@ namespace CYVATEC.DrabeNor.WPF
                 url = m.ToString().Replace("u=", "").Replace("&usg", "");
             }
             this.txt_url.Text = url;
-            // Refreshes the language header from the new address after every navigation.
+            // Refreshes the language header from the new address after every navigation in the
+            // selected tab.
             getLangmenu();
         }
         private void DocumentCompletedcmd(object sender, WebBrowserDocumentCompletedEventArgs e)
@@ -753,6 +755,7 @@ namespace CYVATEC.DrabeNor.WPF
                     url = url.Split('\r')[1];
                     webBind(url.Trim());             
             }
+            num = 0;
         }
 
         /// <summary>
@@ -770,7 +773,7 @@ namespace CYVATEC.DrabeNor.WPF
             bool flag = urlTra.DelNode(id);
             if (flag)
             {
-                num = 1;                
+                num = menuitem.Parent is MenuItem ? 1 : 0;
                 // The bar is rebuilt only when the file entry was actually removed.
                 scBtn();
             }
