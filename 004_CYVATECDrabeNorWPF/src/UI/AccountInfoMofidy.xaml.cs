@@ -200,8 +200,8 @@ namespace CYVATEC.DrabeNor.WPF.UI
             var redirectUrl = string.Format("/order/buy?appid={0}&clientid={1}", ProductInfo.AppId, ProductInfo.ClientId);
             var toUrl = string.Format("{0}account/sso?account={1}&passport={2}&language={3}&url={4}",
                   SpellAPIAndSqlMethods._webUrl,
-                  _account.Account,
-                  passport,
+                  System.Web.HttpUtility.UrlEncode(_account.Account),
+                  System.Web.HttpUtility.UrlEncode(passport),
                   languageVersion,
                   System.Web.HttpUtility.UrlEncode(redirectUrl)
                   );
@@ -223,8 +223,8 @@ namespace CYVATEC.DrabeNor.WPF.UI
             // is passed without encoding.
             var toUrl=string.Format("{0}account/sso?account={1}&passport={2}&language={3}&url={4}", 
                 SpellAPIAndSqlMethods._webUrl,
-                _account.Account,
-                passport,
+                System.Web.HttpUtility.UrlEncode(_account.Account),
+                System.Web.HttpUtility.UrlEncode(passport),
                 languageVersion,
                 "/user/updateemail"
                 );
@@ -246,8 +246,8 @@ namespace CYVATEC.DrabeNor.WPF.UI
             // This is the same sso URL with the phone-update path as its target.
             var toUrl = string.Format("{0}account/sso?account={1}&passport={2}&language={3}&url={4}", 
                 SpellAPIAndSqlMethods._webUrl,
-                _account.Account,
-                passport,
+                System.Web.HttpUtility.UrlEncode(_account.Account),
+                System.Web.HttpUtility.UrlEncode(passport),
                 languageVersion,
                 "/user/updatephone"
                 );
