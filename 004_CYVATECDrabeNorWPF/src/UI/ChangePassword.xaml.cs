@@ -146,7 +146,7 @@ namespace CYVATEC.DrabeNor.WPF.UI
         private bool VerfyNewPwdValue(string newPwd)
         {
             // The pattern allows only ASCII letters and digits, with a length of 6 to 20.
-            var expr = "[0-9a-zA-Z]{6,20}";
+            var expr = "^[0-9a-zA-Z]{6,20}\\z";
             var reg = new System.Text.RegularExpressions.Regex(expr);
             var result = reg.IsMatch(newPwd);
             return result;
