@@ -137,7 +137,7 @@ namespace CYVATEC.DrabeNor.WPF.UI
             // address with the listing edit page prefix, which is exactly 37 characters long.
             // Shorter addresses are left as an empty string, because Substring would throw on
             // them, and so they never match.
-            if ((webBrowser1.Source.ToString().Length < 37) == false)
+            if (webBrowser1.Source != null && (webBrowser1.Source.ToString().Length < 37) == false)
             {
                 weba = webBrowser1.Source.ToString().Substring(0, 37);
             }
@@ -190,7 +190,7 @@ namespace CYVATEC.DrabeNor.WPF.UI
                         // Each field gets its own client instance and its own completion handler.
                         // The handler closes the client after writing the field, so that client is
                         // not reused for another request.
-                        client = new TransSBServiceClient();
+                        var client = new TransSBServiceClient();
                         client.Open();
                         client.GetTranslateCompleted += delegate (object s, GetTranslateCompletedEventArgs a)
                         {
@@ -210,7 +210,7 @@ namespace CYVATEC.DrabeNor.WPF.UI
                     }
                     if (text2 != string.Empty)
                     {
-                        client = new TransSBServiceClient();
+                        var client = new TransSBServiceClient();
                         client.Open();
                         client.GetTranslateCompleted += delegate (object s, GetTranslateCompletedEventArgs a)
                         {
@@ -227,7 +227,7 @@ namespace CYVATEC.DrabeNor.WPF.UI
                     }
                     if (text3.ToString() != string.Empty)
                     {
-                        client = new TransSBServiceClient();
+                        var client = new TransSBServiceClient();
                         client.Open();
                         
                         client.GetTranslateCompleted += delegate (object s, GetTranslateCompletedEventArgs a)
@@ -256,7 +256,7 @@ namespace CYVATEC.DrabeNor.WPF.UI
                     }
                     if (text4 != string.Empty)
                     {
-                        client = new TransSBServiceClient();
+                        var client = new TransSBServiceClient();
                         client.Open();
                         client.GetTranslateCompleted += delegate (object s, GetTranslateCompletedEventArgs a)
                         {
@@ -273,7 +273,7 @@ namespace CYVATEC.DrabeNor.WPF.UI
                     }
                     if (text5 != string.Empty)
                     {
-                        client = new TransSBServiceClient();
+                        var client = new TransSBServiceClient();
                         client.Open();
                         client.GetTranslateCompleted += delegate (object s, GetTranslateCompletedEventArgs a)
                         {
@@ -290,7 +290,7 @@ namespace CYVATEC.DrabeNor.WPF.UI
                     }
                     if (text6 != string.Empty)
                     {
-                        client = new TransSBServiceClient();
+                        var client = new TransSBServiceClient();
                         client.Open();
                         client.GetTranslateCompleted += delegate (object s, GetTranslateCompletedEventArgs a)
                         {
