@@ -204,7 +204,7 @@ namespace CYVATEC.DrabeNor.WPF.UI
 
         /// <summary>
         /// Removes only the first recipient row whose full text equals the address, compared with
-        /// case, and then refreshes the count.
+        /// case, from the list, the stored send list and _sendMailList, and then refreshes the count.
         /// </summary>
         private void DeleteSendMailBox(string email)
         {
@@ -217,6 +217,8 @@ namespace CYVATEC.DrabeNor.WPF.UI
                     if (txtblock.Equals(email))
                     {
                         lb_Right.Items.Remove(grid);
+                        SpellAPIAndSqlMethods.RemoveSendEmailNew(new List<string>() { txtblock });
+                        _sendMailList.Remove(txtblock);
                         break;
                     }
                 }
