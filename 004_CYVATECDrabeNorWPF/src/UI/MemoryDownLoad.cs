@@ -349,8 +349,8 @@ namespace CYVATEC.DrabeNor.WPF.UI
             {
                 string domain;
                 // Prefers the second-level code and falls back to the first-level one.
-                // SelectedValue is null when nothing is selected, and ToString then throws.
-                if (!string.IsNullOrEmpty(ComBoBox_SecField.SelectedValue.ToString()))
+                // For the first-level list, SelectedValue is null when nothing is selected, and ToString then throws.
+                if (ComBoBox_SecField.SelectedValue != null && !string.IsNullOrEmpty(ComBoBox_SecField.SelectedValue.ToString()))
                     domain = ComBoBox_SecField.SelectedValue.ToString();
                 else if (!string.IsNullOrEmpty(ComboBox_FirstField.SelectedValue.ToString()))
                     domain = ComboBox_FirstField.SelectedValue.ToString();
@@ -367,12 +367,12 @@ namespace CYVATEC.DrabeNor.WPF.UI
                     return;
                 }
 
-                // Updated before the call, so a failed update still leaves the new domain as the
-                // comparison base for the next OK.
-                _domain = domain;
                 string result = string.Empty;
                 if (SpellAPIAndSqlMethods.UpdateMemory(_memory.Id.ToString(), tb_MemoryName.Text.Trim(), domain, ref result))
                 {
+                    // Updated only after a successful call, so a failed update keeps the loaded
+                    // domain as the comparison base for the next OK.
+                    _domain = domain;
                     // Waits half a second before reloading the page. The reload reads data the
                     // update just changed.
                     System.Threading.Thread.Sleep(500);
