@@ -127,6 +127,7 @@ CYVATEC.DrabeNor.WPF.Resource.Translate.Tips_t, MessageBoxButton.YesNo, LangUtil
 				catch (Exception ex)
 				{
 					ViewModelGlobal.WriteLog("Upload File:" + ex.Message);
+					idList.Clear();
 				}
 
 				if (idList.Count > 0)
