@@ -67,7 +67,7 @@ namespace CYVATEC.DrabeNor.WPF.UI
             string language = ViewModelGlobal._OptionInfo.CultureName.Equals("zh-CN") ? ViewModelGlobal._OptionInfo.CultureName : "en-us";
             // The passport is sent as Base64 of its UTF-8 bytes.
             string passport = Convert.ToBase64String(UnicodeEncoding.UTF8.GetBytes(loginInfo.Passport));
-            string url = string.Format("{0}account/sso?account={1}&passport={2}&language={3}&url={4}", SpellAPIAndSqlMethods._webUrl, loginInfo.Account, passport, language, type);
+            string url = string.Format("{0}account/sso?account={1}&passport={2}&language={3}&url={4}", SpellAPIAndSqlMethods._webUrl, HttpUtility.UrlEncode(loginInfo.Account), HttpUtility.UrlEncode(passport), language, type);
             WindowBase.OpenUrl(url);
         }
 
