@@ -208,8 +208,7 @@ namespace CYVATEC.DrabeNor.WPF.UI {
                 kk = new string[0];
             }
             infoList=  TUku;
-             // total is static and shared. Bindingcihui reads it for its own page count, so it
-             // holds the count from the last sentence search.
+             // total is static and holds the count from the last sentence search.
              total = infoList.Count;
             //控制总数量―查询结果数量
              if (total <= 0)
@@ -286,9 +285,9 @@ namespace CYVATEC.DrabeNor.WPF.UI {
 
             if (txtPageIndex.Text != "")
             {
-                // int.Parse throws FormatException on non-numeric text, and nothing in this method
-                // catches it.
-                int aa = int.Parse(txtPageIndex.Text);
+                // Non-numeric text is ignored and the current page stays.
+                int aa;
+                if (!int.TryParse(txtPageIndex.Text, out aa)) return;
                 _pageIndex = aa;
                 // Reads the page count back from the label. For an empty result that label holds
                 // "1".
@@ -479,6 +478,7 @@ namespace CYVATEC.DrabeNor.WPF.UI {
                             });
                     }
                 }
+                _pageIndex = 1;
                 Binding(Num, _pageIndex, pipei);
             }
         }
@@ -682,10 +682,9 @@ namespace CYVATEC.DrabeNor.WPF.UI {
 
 
 
-            // The page count comes from the static total set by the last sentence search, not from
-            // listTT.Count.
-            _totalCount = Convert.ToInt32(total);
-            if (total <= 0)
+            // The page count comes from the vocabulary results in listTT.
+            _totalCount = listTT.Count;
+            if (_totalCount <= 0)
             {
                 MsgBox.MessageBox.Show(this.Owner, "没有符合条件的数据信息，请重新输入正确的内容！", "芝麻快译信息提示", MessageBoxButton.OK, "zs");
             }
