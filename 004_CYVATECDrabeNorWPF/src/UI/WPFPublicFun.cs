@@ -60,7 +60,7 @@ namespace CYVATEC.DrabeNor.WPF.UI
                             titleen = en[0].ToString();
                         }
                     }
-                    client.Close();
+                    ((TransSBServiceClient)s).Close();
                 });
                 client.GetTranslateAsync(title, "zs", "en", "smt");
             }
@@ -76,8 +76,7 @@ namespace CYVATEC.DrabeNor.WPF.UI
                 client = new TransSBServiceClient();
                 client.Open();
                 // After all three requests have started, the field holds the third client. So each
-                // handler's Close acts on whatever client the field refers to at completion time,
-                // not necessarily the one that sent its request.
+                // handler closes the sender of its own completion event rather than the field.
                 client.GetTranslateCompleted += ((System.Object s, CYVATEC.DrabeNor.WPF.TransSBService.GetTranslateCompletedEventArgs a) =>
                 {
                     if (a.Error == null)
@@ -89,7 +88,7 @@ namespace CYVATEC.DrabeNor.WPF.UI
                             keyworden = en[0].ToString();
                         }
                     }
-                    client.Close();
+                    ((TransSBServiceClient)s).Close();
                 });
                 client.GetTranslateAsync(keyword, "zs", "en", "smt");
             }
@@ -108,7 +107,7 @@ namespace CYVATEC.DrabeNor.WPF.UI
                             keyword1en = en[0].ToString();
                         }
                     }
-                    client.Close();
+                    ((TransSBServiceClient)s).Close();
                 });
                 client.GetTranslateAsync(keyword1, "zs", "en", "smt");
             }
@@ -127,7 +126,7 @@ namespace CYVATEC.DrabeNor.WPF.UI
                             keyword2en = en[0].ToString();
                         }
                     }
-                    client.Close();
+                    ((TransSBServiceClient)s).Close();
                 });
                 client.GetTranslateAsync(keyword2, "zs", "en", "smt");
             }
@@ -168,7 +167,7 @@ namespace CYVATEC.DrabeNor.WPF.UI
                            messagesen = en[0].ToString();
                        }
                    }
-                   client.Close();
+                   ((TransSBServiceClient)s).Close();
                });
                 client.GetTranslateAsync(messages, "zs", "en", "smt");
             }
@@ -301,7 +300,7 @@ namespace CYVATEC.DrabeNor.WPF.UI
                             titleen = en[0].ToString();
                         }
                     }
-                    client.Close();
+                    ((TransSBServiceClient)s).Close();
                 });
                 client.GetTranslateAsync(title, "zs", "en", "smt");
             }
@@ -353,7 +352,7 @@ namespace CYVATEC.DrabeNor.WPF.UI
                             titleen = en[0].ToString();
                         }
                     }
-                    client.Close();
+                    ((TransSBServiceClient)s).Close();
                 });
                 client.GetTranslateAsync(title, lan, tgtlang, "smt");
             }
@@ -387,7 +386,7 @@ namespace CYVATEC.DrabeNor.WPF.UI
                             ifr.contentWindow.document.body.innerHTML = en[0];
                         }
                     }
-                    client.Close();
+                    ((TransSBServiceClient)s).Close();
                 });
                 client.GetTranslateLongAsync(ru_text, lan, tgtlang, "smt");
 
