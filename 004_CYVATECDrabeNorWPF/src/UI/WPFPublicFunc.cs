@@ -274,29 +274,14 @@ namespace CYVATEC.DrabeNor.WPF.UI {
                 cust = "";
             }
             cust += id;
-            // The ids are concatenated with their commas removed, and the loop below counts
-            // characters, not ids. For example, "1,2,3" gives "123", whose length is 3, so rows 1,
-            // 2 and 3 are processed. With "10,11", the result "1011" has length 4, so rows 1
-            // through 4 are processed.
+            // The ids are split on commas, and the loop below processes each non-empty id as a
+            // row number. For example, "1,2,3" processes rows 1, 2 and 3, and "10,11" processes
+            // rows 10 and 11.
             string[] timers = cust.Split(new char[] { ',' });
-            string deal = "";
-            string tag = "";
             // An empty id skips translation even though cust may already hold earlier ids.
             if (id != "")
             {
-                foreach (string divId in timers)
-                {
-                    deal += divId;
-                }
-                string[] idCount = new string[deal.Length];
-                for (int i = 1; i <= deal.Length; i++)
-                {
-                    tag += i + ",";
-                }
-                // This drops the trailing comma. It is safe because deal is non-empty whenever
-                // this runs, so tag has at least "1,".
-                tag = tag.Substring(0, tag.Length - 1);
-                idCount = tag.Split(new char[] { ',' });
+                string[] idCount = timers.Where(t => t != "").ToArray();
                 foreach (string timer in idCount)
                 {
                     // getElementById returns null for a row number with no element, and calling
@@ -359,7 +344,7 @@ namespace CYVATEC.DrabeNor.WPF.UI {
                              SrcLangCode = srcLangCode,
                              SrcText = array[i][0, 0],
                              TgtLangCode = tgtLangCode,
-                             TgtText = DHgateweb.framedoc.getElementById("selfaddattrname_" + array[i][0, 1]).getAttribute("value", 0)
+                             TgtText = DHgateweb.framedoc.getElementById((i % 2 == 0 ? "selfaddattrname_" : "selfaddattrval_") + array[i][0, 1]).getAttribute("value", 0)
                          });
                      }
                  }
