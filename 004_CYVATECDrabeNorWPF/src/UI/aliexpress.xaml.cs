@@ -167,7 +167,7 @@ namespace CYVATEC.DrabeNor.WPF.UI
         {
             framedoc = webBrowser1.Document as mshtml.HTMLDocument;
 
-            string pathalink = @"D:\Sesame\DrabeNor\Sesame.Web\CYVATEC.DrabeNor.WPF\UI\alink.js";
+            string pathalink = @"Data/alink.js";
             string filebalink = "";
 
             using (StreamReader sralink = new StreamReader(pathalink, Encoding.Default))
@@ -576,7 +576,7 @@ namespace CYVATEC.DrabeNor.WPF.UI
 
             var evalTextForFunc = (IHTMLScriptElement)framedoc.createElement("script");
 
-            string pathedit = @"D:\Sesame\DrabeNor\Sesame.Web\CYVATEC.DrabeNor.WPF\UI\editor.js";
+            string pathedit = @"Data/editor.js";
             string fileedit = "";
 
 
@@ -593,7 +593,7 @@ namespace CYVATEC.DrabeNor.WPF.UI
 
 
 
-            string path = @"D:\Sesame\DrabeNor\Sesame.Web\CYVATEC.DrabeNor.WPF\UI\stmjs.js";
+            string path = @"Data/stmjs.js";
             string file = "";
 
 
@@ -608,7 +608,7 @@ namespace CYVATEC.DrabeNor.WPF.UI
 
             }
 
-            string pathalink = @"D:\Sesame\DrabeNor\Sesame.Web\CYVATEC.DrabeNor.WPF\UI\alink.js";
+            string pathalink = @"Data/alink.js";
             string filebalink = "";
 
             using (StreamReader sralink = new StreamReader(pathalink, Encoding.Default))
@@ -622,7 +622,7 @@ namespace CYVATEC.DrabeNor.WPF.UI
                 }
             }
 
-            string pathedit_ = @"D:\Sesame\DrabeNor\Sesame.Web\CYVATEC.DrabeNor.WPF\UI\editprodute.js";
+            string pathedit_ = @"Data/editprodute.js";
             string pathedit2 = "";
 
             using (StreamReader sredit2 = new StreamReader(pathedit_, Encoding.Default))
