@@ -317,6 +317,8 @@ namespace CYVATEC.DrabeNor.WPF.UI
             bool isSucess = false;
             int num;
             string errorCode = null;
+            try
+            {
             // Each task in the project is restored and polled in turn before the batch download; a
             // task that times out does not stop the loop.
             List_SearchTaskF result = SpellAPIAndSqlMethods.GetAllFilesByProjectId(id, ref errorCode);
@@ -384,6 +386,11 @@ namespace CYVATEC.DrabeNor.WPF.UI
             // Not in a finally, so an exception or an early return above leaves the counter
             // unchanged.
             Interlocked.Decrement(ref ViewModelGlobal.AvailableThreadCount);
+            }
+            catch (Exception ex)
+            {
+                ViewModelGlobal.WriteLog(string.Format("DownLoadProject Error:{0}", ex.Message));
+            }
         }
 
         private void Grid_MouseLeftButtonDown(object sender, MouseButtonEventArgs e)
