@@ -49,6 +49,12 @@ namespace CYVATEC.DrabeNor.WPF.UI
             Bor1.ToolTip = urlTra.LanguageShow(ol.srcLangCode) + "->" + urlTra.LanguageShow(ol.tgtLangCode);
             Bor2.ToolTip = urlTra.LanguageShow(ol.tgtLangCode) + "->" + urlTra.LanguageShow(ol.srcLangCode);
 
+            this.Closed += (s, args) =>
+            {
+                AdrHook.HookManager.MouseUp -= new System.Windows.Forms.MouseEventHandler(HookManager_MouseUp);
+                AdrHook.HookManager.MouseClick -= new System.Windows.Forms.MouseEventHandler(HookManager_MouseClick);
+            };
+
             test();
 
         }
@@ -228,8 +234,9 @@ namespace CYVATEC.DrabeNor.WPF.UI
             {
                 if (win.Name == "Zone")
                 { //只能有一个实例 
-                    // Unlike the click handler, this adds a handler with no prior removal, so
-                    // repeated selections stack MouseUp handlers on the hook.
+                    // Like the click handler, removing before adding keeps one MouseUp handler
+                    // on the hook however often text is selected.
+                    AdrHook.HookManager.MouseUp -= new System.Windows.Forms.MouseEventHandler(HookManager_MouseUp);
                     AdrHook.HookManager.MouseUp += new System.Windows.Forms.MouseEventHandler(HookManager_MouseUp);
                     break;
                 }
@@ -265,6 +272,7 @@ namespace CYVATEC.DrabeNor.WPF.UI
         private void Zone_Loaded(object sender, RoutedEventArgs e)
         {
 
+            AdrHook.HookManager.MouseUp -= new System.Windows.Forms.MouseEventHandler(HookManager_MouseUp);
             AdrHook.HookManager.MouseUp += new System.Windows.Forms.MouseEventHandler(HookManager_MouseUp);
 
 
