@@ -7,6 +7,11 @@ namespace CYVATEC.DrabeNor.WPF.ViewModel {
     public class XMLManager {
         private static string filepath = AppDomain.CurrentDomain.BaseDirectory + "Data/UserInfo.xml";
 
+        private static DateTime ParseLoginDate(string value) {
+            DateTime date;
+            return DateTime.TryParse(value, out date) ? date : DateTime.MinValue;
+        }
+
         public static IEnumerable<XElement> LoadXML() {
 
             XElement reader = XElement.Load(filepath);
@@ -25,7 +30,7 @@ namespace CYVATEC.DrabeNor.WPF.ViewModel {
             XElement reader = XElement.Load(filepath);
 
             var customers = from ele in reader.Elements("user")
-                            orderby ele.Element("LoginDate").Value descending
+                            orderby ParseLoginDate(ele.Element("LoginDate").Value) descending
                             select ele;
             Model.LoginInfo2 info = null;
             if (customers.Count() > 0) {
@@ -112,6 +117,7 @@ namespace CYVATEC.DrabeNor.WPF.ViewModel {
             XElement doc = XElement.Load(filepath);
 
             var customers = from ele in doc.Elements("user")
+                            where (string)ele.Attribute("UserId") == info.Id
                             select ele;
             if (customers.Count() > 0) {
 
