@@ -214,7 +214,7 @@ namespace CYVATEC.DrabeNor.WPF
                                 //文本框值1
                                 framedoc.getElementById("goodsname").setAttribute("value", product, 1);
                             }
-                            client.Close();
+                            ((TransSBServiceClient)s).Close();
                         };
                         client.GetTranslateAsync(product, srcLangCode, tgtLangCode, "ywg");
                     }
@@ -233,7 +233,7 @@ namespace CYVATEC.DrabeNor.WPF
                                 //文本框值
                                 framedoc.getElementById("brief").setAttribute("value", introduction, 1);
                             }
-                            client.Close();
+                            ((TransSBServiceClient)s).Close();
                         };
                         client.GetTranslateAsync(introduction, srcLangCode, tgtLangCode, "ywg");
                     }
@@ -253,7 +253,7 @@ namespace CYVATEC.DrabeNor.WPF
                                 //文本框值
                                 framedoc.getElementById("introduction").setAttribute("value", description.ToString(), 1);
                             }
-                            client.Close();
+                            ((TransSBServiceClient)s).Close();
                         };
                         client.GetTranslateAsync(description.ToString(), srcLangCode, tgtLangCode, "ywg");
                     }
@@ -272,7 +272,7 @@ namespace CYVATEC.DrabeNor.WPF
                                 //文本框值
                                 framedoc.getElementById("tag1").setAttribute("value", tag1, 1);
                             }
-                            client.Close();
+                            ((TransSBServiceClient)s).Close();
                         };
                         client.GetTranslateAsync(tag1, srcLangCode, tgtLangCode, "ywg");
                     }
@@ -290,7 +290,7 @@ namespace CYVATEC.DrabeNor.WPF
                                 //文本框值
                                 framedoc.getElementById("tag2").setAttribute("value", tag2, 1);
                             }
-                            client.Close();
+                            ((TransSBServiceClient)s).Close();
                         };
                         client.GetTranslateAsync(tag2, srcLangCode, tgtLangCode, "ywg");
                     }
@@ -308,7 +308,7 @@ namespace CYVATEC.DrabeNor.WPF
                                 //文本框值
                                 framedoc.getElementById("tag3").setAttribute("value", tag3, 1);
                             }
-                            client.Close();
+                            ((TransSBServiceClient)s).Close();
                         };
                         client.GetTranslateAsync(tag3, srcLangCode, tgtLangCode, "ywg");
                     }
@@ -326,7 +326,7 @@ namespace CYVATEC.DrabeNor.WPF
                                 //文本框值
                                 framedoc.getElementById("tag4").setAttribute("value", tag4, 1);
                             }
-                            client.Close();
+                            ((TransSBServiceClient)s).Close();
                         };
                         client.GetTranslateAsync(tag4, srcLangCode, tgtLangCode, "ywg");
                     }
