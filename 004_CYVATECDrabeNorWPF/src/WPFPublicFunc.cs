@@ -26,9 +26,8 @@ namespace CYVATEC.DrabeNor.WPF
         static string tagEn1, tagEn2, tagEn3, tagEn4;
         static string srcLangCode = "zs",tgtLangCode="en";
         /// <summary>
-        /// Each method replaces this with a fresh client before calling. An earlier callback that
-        /// runs client.Close() closes whatever client the field holds at that moment, not always
-        /// its own.
+        /// Each method replaces this with a fresh client before calling. A callback closes the client
+        /// that raised it, not whatever client the field holds by then.
         /// </summary>
         TransSBServiceClient client = new TransSBServiceClient();
 
@@ -97,7 +96,7 @@ namespace CYVATEC.DrabeNor.WPF
                             sesamepublish.framedoc.getElementById("goodsname").setAttribute("value", product, 1);
                         }
                     }
-                    client.Close();
+                    ((TransSBServiceClient)s).Close();
                 };
                 client.GetTranslateAsync(product, "zs", "en", "ywg");
             }
@@ -117,8 +116,6 @@ namespace CYVATEC.DrabeNor.WPF
             // order, and each one writes only its own pair of fields.
             if (tag1 != null)
             {
-                // Reassigning the shared field means tag1's callback may close the client created
-                // for tag4, not its own.
                 client = new TransSBServiceClient();
                 client.Open();
                 client.GetTranslateCompleted += (s, a) =>
@@ -132,7 +129,7 @@ namespace CYVATEC.DrabeNor.WPF
                             sesamepublish.framedoc.getElementById("tag1").setAttribute("value", tag1, 1);
                         }
                     }
-                    client.Close();
+                    ((TransSBServiceClient)s).Close();
                 };
                 client.GetTranslateAsync(tag1, srcLangCode, tgtLangCode, "ywg");
             }
@@ -152,7 +149,7 @@ namespace CYVATEC.DrabeNor.WPF
                             sesamepublish.framedoc.getElementById("tag2").setAttribute("value", tag2, 1);
                         }
                     }
-                    client.Close();
+                    ((TransSBServiceClient)s).Close();
                 };
                 client.GetTranslateAsync(tag2, srcLangCode, tgtLangCode, "ywg");
             }
@@ -172,7 +169,7 @@ namespace CYVATEC.DrabeNor.WPF
                             sesamepublish.framedoc.getElementById("tag3").setAttribute("value", tag3, 1);
                         }
                     }
-                    client.Close();
+                    ((TransSBServiceClient)s).Close();
                 };
                 client.GetTranslateAsync(tag3, srcLangCode, tgtLangCode, "ywg");
             }
@@ -192,7 +189,7 @@ namespace CYVATEC.DrabeNor.WPF
                             sesamepublish.framedoc.getElementById("tag4").setAttribute("value", tag4, 1);
                         }
                     }
-                    client.Close();
+                    ((TransSBServiceClient)s).Close();
                 };
                 client.GetTranslateAsync(tag4, srcLangCode, tgtLangCode, "ywg");
             }
@@ -219,7 +216,7 @@ namespace CYVATEC.DrabeNor.WPF
                              sesamepublish.framedoc.getElementById("brief").setAttribute("value", introduction, 1);
                          }
                      }
-                     client.Close();
+                     ((TransSBServiceClient)s).Close();
                  };
 
                  client.GetTranslateAsync(introduction, srcLangCode, tgtLangCode, "ywg");
@@ -261,7 +258,7 @@ namespace CYVATEC.DrabeNor.WPF
                              head.appendChild((IHTMLDOMNode)tcs);
                          }
                      }
-                     client.Close();
+                     ((TransSBServiceClient)s).Close();
                  };
                  client.GetTranslateAsync(description.ToString(), srcLangCode, tgtLangCode, "ywg");
              }

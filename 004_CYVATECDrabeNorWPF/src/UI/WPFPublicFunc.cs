@@ -69,7 +69,7 @@ namespace CYVATEC.DrabeNor.WPF.UI {
                              DHgateweb.framedoc.getElementById("productname").setAttribute("value", item[0], 1);
                          }
                      }
-                     client.Close();
+                     ((TransSBService.TransSBServiceClient)s).Close();
                  } ;
                  // The call is asynchronous, so the method returns before the page is updated. The
                  // callback raised on completion writes the value and closes the client.
@@ -97,7 +97,7 @@ namespace CYVATEC.DrabeNor.WPF.UI {
                              DHgateweb.framedoc.getElementById("keyword1").setAttribute("value", item[0], 1);
                          }
                      }
-                     client.Close();
+                     ((TransSBService.TransSBServiceClient)s).Close();
                  } ;
                  client.GetTranslateAsync(keyword1, srcLangCode, tgtLangCode, "dhw");
              }
@@ -115,7 +115,7 @@ namespace CYVATEC.DrabeNor.WPF.UI {
                              DHgateweb.framedoc.getElementById("keyword2").setAttribute("value", item[0], 1);
                          }
                      }
-                     client.Close();
+                     ((TransSBService.TransSBServiceClient)s).Close();
                  } ;
                  client.GetTranslateAsync(keyword2, srcLangCode, tgtLangCode, "dhw");
              }
@@ -133,7 +133,7 @@ namespace CYVATEC.DrabeNor.WPF.UI {
                              DHgateweb.framedoc.getElementById("keyword3").setAttribute("value", item[0], 1);
                          }
                      }
-                     client.Close();
+                     ((TransSBService.TransSBServiceClient)s).Close();
                  } ;
                  client.GetTranslateAsync(keyword3, srcLangCode, tgtLangCode, "dhw");
              }
@@ -155,7 +155,7 @@ namespace CYVATEC.DrabeNor.WPF.UI {
                              DHgateweb.framedoc.getElementById("productdesc").setAttribute("value", item[0], 1);
                          }
                      }
-                     client.Close();
+                     ((TransSBService.TransSBServiceClient)s).Close();
                  } ;
                  client.GetTranslateAsync(productdesc, srcLangCode, tgtLangCode, "dhw");
              }
@@ -206,7 +206,7 @@ namespace CYVATEC.DrabeNor.WPF.UI {
                             window.execScript(("get('" + System.Web.HttpUtility.JavaScriptStringEncode(result[0]) + "')"), "javascript");
                         }
                     }
-                    client.Close();
+                    ((TransSBService.TransSBServiceClient)s).Close();
                  };
                  client.GetTranslateAsync(html, srcLangCode, tgtLangCode, "dhw");
              }
@@ -236,7 +236,7 @@ namespace CYVATEC.DrabeNor.WPF.UI {
                              DHgateweb.framedoc.getElementById("selfaddattrname_" + selfaddid).setAttribute("value", item[0], 1);
                          }
                      }
-                     client.Close();
+                     ((TransSBService.TransSBServiceClient)s).Close();
                  } ;
                  client.GetTranslateAsync(selfaddattrnameId, "zs", "en", "dhw");
              }
@@ -256,7 +256,7 @@ namespace CYVATEC.DrabeNor.WPF.UI {
                              DHgateweb.framedoc.getElementById("selfaddattrval_" + selfaddid).setAttribute("value", item[0], 1);
                          }
                      }
-                     client.Close();
+                     ((TransSBService.TransSBServiceClient)s).Close();
                  } ;
                  client.GetTranslateAsync(selfaddattrvalId, "zs", "en", "dhw");
              }

@@ -275,7 +275,7 @@ namespace CYVATEC.DrabeNor.WPF.UI
                                     framedoc.getElementById("pt-title").setAttribute("value", As[0], 1);
                                 }
                             }
-                            client.Close();
+                            ((TransSBServiceClient)s).Close();
                         };
 
                             client.GetTranslateAsync(pt_title, srcLangCode, tgtLangCode, "smt");
@@ -298,7 +298,7 @@ namespace CYVATEC.DrabeNor.WPF.UI
 
                                 } 
                             }
-                            client.Close();
+                            ((TransSBServiceClient)s).Close();
                         };
 
                         client.GetTranslateLongAsync(ifr.contentWindow.document.body.innerHTML, srcLangCode, tgtLangCode, "smt");
@@ -318,7 +318,7 @@ namespace CYVATEC.DrabeNor.WPF.UI
 
                                 }
                             }
-                            client.Close();
+                            ((TransSBServiceClient)s).Close();
                         };
 
                         client.GetTranslateAsync(keyword1, srcLangCode, tgtLangCode, "smt");
@@ -338,7 +338,7 @@ namespace CYVATEC.DrabeNor.WPF.UI
 
                                 }
                             }
-                            client.Close();
+                            ((TransSBServiceClient)s).Close();
                         };
 
                         client.GetTranslateAsync(keyword2, srcLangCode, tgtLangCode, "smt");
@@ -358,7 +358,7 @@ namespace CYVATEC.DrabeNor.WPF.UI
 
                                 }
                             }
-                            client.Close();
+                            ((TransSBServiceClient)s).Close();
                         };
 
                         client.GetTranslateAsync(keyword3, srcLangCode, tgtLangCode, "smt");
