@@ -1,5 +1,7 @@
+using System.Globalization;
 using System.Linq;
 using System.Threading;
+using System.Xml.Linq;
 using CYVATEC.DrabeNor.Library;
 using CYVATEC.DrabeNor.WPF.ViewModel;
 using GalaSoft.MvvmLight.Messaging;
@@ -10,9 +12,9 @@ namespace CYVATEC.DrabeNor.Tests
     public class LoginTests
     {
         // The login as Login_V2 drives it: the "Moveing" notification starts it, the result code comes back by Messenger.
-        static int Login(string email, string password)
+        static int Login(string email, string password, bool fresh = true)
         {
-            TestPaths.Data();
+            if (fresh) TestPaths.Data();
             Messenger.Reset();
             var view = new object();
             var vm = new LoginViewModel();
@@ -44,6 +46,26 @@ namespace CYVATEC.DrabeNor.Tests
             Assert.Equal("ann@example.com", remembered.Email);
             Assert.NotEqual("secret", remembered.Pw);
             Assert.Equal("secret", Security.DESDecrypt(remembered.Pw));
+        }
+
+        [Fact]
+        public void SecondAccount_IsRememberedUnderItsOwnId_AndTheLatestLoginComesFirst()
+        {
+            TestServer.Start(r => "{\"ServiceCode\":0,\"Type\":\"2\",\"Account\":\"u1001\"}");
+            Assert.Equal(0, Login("ann@example.com", "secret"));
+            TestServer.Start(r => "{\"ServiceCode\":0,\"Type\":\"2\",\"Account\":\"u2002\"}");
+            Assert.Equal(0, Login("bob@example.com", "other", fresh: false));
+            Assert.Equal(new[] { "u1001 ann@example.com", "u2002 bob@example.com" },
+                XMLManager.LoadXML().Select(u => u.Attribute("UserId").Value + " " + u.Element("Email").Value));
+
+            // Login dates are written in the user's culture; as text, en-US "12/9/2026" sorts after "12/13/2026".
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("en-US");
+            string file = TestPaths.Bin + "Data/UserInfo.xml";
+            var users = XElement.Load(file);
+            users.Elements("user").First().Element("LoginDate").Value = "12/13/2026 9:00:00 AM";
+            users.Elements("user").Last().Element("LoginDate").Value = "12/9/2026 9:00:00 AM";
+            users.Save(file);
+            Assert.Equal("u1001", XMLManager.GetByFirst().Id);
         }
 
         [Fact]
