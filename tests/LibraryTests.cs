@@ -313,6 +313,10 @@ namespace CYVATEC.DrabeNor.Tests
             args = new object[] { new Dictionary<string, object>(), null, 1, 10 };
             Assert.Empty((List<TB_Project>)Library.Call("GetProjectByPage", args));
             Assert.Equal("ck1", (string)Library.Body("/api/project/SearchCompanyProject")["CompanyKey"]);
+
+            // Opening a project lists its files; an empty reply gives no list rather than an exception.
+            Library.Session(r => "null");
+            Assert.Null(Library.Call("GetAllFilesByProjectId", "p1", null));
         }
     }
 }
