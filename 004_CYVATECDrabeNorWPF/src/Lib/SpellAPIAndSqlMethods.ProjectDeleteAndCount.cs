@@ -79,7 +79,7 @@ namespace CYVATEC.DrabeNor.WPF.Lib
             searchInfo["CompanyKey"] = _account.Companykey;
             // Every count query is fixed to project type 6, and this overwrites any ProjectType
             // the caller passed in.
-            searchInfo["ProjectType"] = 6;
+            searchInfo["ProjectType"] = (int)Model.ProjectTypeEnum.WebProject;
             var josnString = Lib.HttpApi.postWebRequest(newAPiUrl + "Project/FindCountByQuery",
               Newtonsoft.Json.JsonConvert.SerializeObject(searchInfo));
             var result = Newtonsoft.Json.JsonConvert.DeserializeObject<Model.BaseResult>(josnString);

@@ -147,7 +147,7 @@ namespace CYVATEC.DrabeNor.WPF.Lib
             pm.Project.MinMatchRate = 75;
             pm.Project.PName = projectName;
             pm.Project.ProjectNum = "0001";
-            pm.Project.ProjectType = 6;
+            pm.Project.ProjectType = (int)ProjectTypeEnum.WebProject;
             pm.Project.RestoreMode = RestoreMode;
             // RestoreMode is set both on the project and on the request model, and both carry the
             // same value.

@@ -40,7 +40,6 @@ namespace CYVATEC.DrabeNor.WPF.UI
         public static string keyword1zs;
         public static string keyword2zs;
         public static string keyword3zs;
-        private TransSBServiceClient client = new TransSBServiceClient();
         private WPFPublicFunc scriptingHost;
 
         public DHgateweb()
