@@ -196,7 +196,6 @@ namespace CYVATEC.DrabeNor.WPF.Lib
         {
             Dictionary<string, object> dicString = new Dictionary<string, object>();
             dicString["PId"] = pId;
-            var jsonS = JsonConvert.SerializeObject(dicString);
             var getPByIDJson = HttpApi.postWebRequest(string.Format("{0}Project/FindProjectTaskF", newAPiUrl), JsonConvert.SerializeObject(dicString));
             if (string.IsNullOrEmpty(getPByIDJson) || getPByIDJson == "null" || getPByIDJson.IndexOf(HttpApi.NetErrorDiscription) > -1)
                 return null;
@@ -237,7 +236,6 @@ namespace CYVATEC.DrabeNor.WPF.Lib
         {
             Dictionary<string, object> dicString = new Dictionary<string, object>();
             dicString["PId"] = id;
-            var jsonS = JsonConvert.SerializeObject(dicString);
             var getPByIDJson = HttpApi.postWebRequest(string.Format("{0}Project/FindProjectTaskF", newAPiUrl), JsonConvert.SerializeObject(dicString));
             if (string.IsNullOrEmpty(getPByIDJson) || getPByIDJson == "null" || getPByIDJson.IndexOf(HttpApi.NetErrorDiscription) > -1)
                 return null;
@@ -269,7 +267,6 @@ namespace CYVATEC.DrabeNor.WPF.Lib
             List<CYVATEC.DrabeNor.WPF.Model.TB_Task> items = new List<TB_Task>();
             Dictionary<string, object> dicString = new Dictionary<string, object>();
             dicString["PId"] = id;
-            var jsonS = JsonConvert.SerializeObject(dicString);
             var getPByIDJson = HttpApi.postWebRequest(string.Format("{0}Project/FindProjectTaskF", newAPiUrl), JsonConvert.SerializeObject(dicString));
             if (!string.IsNullOrEmpty(getPByIDJson) && getPByIDJson != "null" && getPByIDJson.IndexOf(HttpApi.NetErrorDiscription) < 0)
             {
