@@ -100,7 +100,7 @@ namespace CYVATEC.DrabeNor.WPF.Lib
             model.Project.Account = _account.Account;
             model.Project.CompanyKey = _account.Companykey;
             var result = HttpApi.postWebRequest(_url + "UpLoadFile", JsonConvert.SerializeObject(model));
-            if (result == null || result.IndexOf(HttpApi.NetErrorDiscription) >= 0) return string.Empty;
+            if (result.IndexOf(HttpApi.NetErrorDiscription) >= 0) return string.Empty;
             // Returns the report id from the legacy endpoint; an empty string means a network
             // error.
             var jsonResult = JsonConvert.DeserializeObject<TransReport>(result);

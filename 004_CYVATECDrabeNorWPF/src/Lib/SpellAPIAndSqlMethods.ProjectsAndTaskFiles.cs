@@ -202,28 +202,23 @@ namespace CYVATEC.DrabeNor.WPF.Lib
             var jo = JObject.Parse(getPByIDJson);
             // A ServiceCode of "0" means success. Any other code is handed back through errorCode
             // and the method returns null.
-            if (!jo["ServiceCode"].ToString().Equals("0") || getPByIDJson.IndexOf(HttpApi.NetErrorDiscription) > -1)
+            if (!jo["ServiceCode"].ToString().Equals("0"))
             {
                 errorCode = jo["ServiceCode"].ToString();
                 return null;
             }
             else
             {
-                if (!string.IsNullOrEmpty(getPByIDJson) && getPByIDJson != "null")
+                var fData = JsonConvert.DeserializeObject<List_SearchTaskF>(getPByIDJson);
+                // A response without a TaskFileL list is treated like no data.
+                if (fData != null && fData.TaskFileL != null)
                 {
-                    var fData = JsonConvert.DeserializeObject<List_SearchTaskF>(getPByIDJson);
-                    // A response without a TaskFileL list is treated like no data.
-                    if (fData != null && fData.TaskFileL != null)
-                    {
-                        return fData;
-                    }
-                    else
-                    {
-                        return null;
-                    }
+                    return fData;
                 }
                 else
+                {
                     return null;
+                }
             }
         }
 
@@ -250,12 +245,7 @@ namespace CYVATEC.DrabeNor.WPF.Lib
 
             else
             {
-                if (!string.IsNullOrEmpty(getPByIDJson) && getPByIDJson != "null")
-                {
-                    return JsonConvert.DeserializeObject<List_SearchTaskF>(getPByIDJson);
-                }
-                else
-                    return null;
+                return JsonConvert.DeserializeObject<List_SearchTaskF>(getPByIDJson);
             }
         }
 

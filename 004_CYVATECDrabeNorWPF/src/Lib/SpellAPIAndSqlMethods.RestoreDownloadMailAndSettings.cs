@@ -72,7 +72,7 @@ namespace CYVATEC.DrabeNor.WPF.Lib
 
             //调用Api下载文件
             var result = HttpApi.postWebRequest(_url + "File/DownLoadFile", JsonConvert.SerializeObject(fileDown));
-            if (result == null || result.IndexOf(HttpApi.NetErrorDiscription) > -1) return string.Empty;
+            if (result.IndexOf(HttpApi.NetErrorDiscription) > -1) return string.Empty;
             List<FileModels> reObj = JsonConvert.DeserializeObject<List<FileModels>>(result);
 
             // An empty list from the service means nothing is downloaded and no folders are
@@ -179,7 +179,7 @@ namespace CYVATEC.DrabeNor.WPF.Lib
             downDir += "\\";
             //调用Api下载文件
             var result = HttpApi.getWebRequest(_url + "SpellDownLoadFile");
-            if (result == null || result.IndexOf(HttpApi.NetErrorDiscription) > -1) return;
+            if (result.IndexOf(HttpApi.NetErrorDiscription) > -1) return;
             FileModels reObj = JsonConvert.DeserializeObject<FileModels>(result);
             if (reObj == null) return;
 
