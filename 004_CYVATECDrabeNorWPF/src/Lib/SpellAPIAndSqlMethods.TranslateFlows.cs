@@ -209,13 +209,14 @@ namespace CYVATEC.DrabeNor.WPF.Lib
             // Each task gets the region list of its own target language.
             foreach (var tmp in rePInfo.Tasks)
             {
+                TB_Language tgtLanguage = _languangList.Find(o => o.No == tmp.TgtLangNo);
                 transTaskArray.Add(new JObject() {
                 {"OriginalFile",tmp.OriginalFile} ,
                 {"TaskId",tmp.Id} ,
                 {"SubProjectId",1} ,
-                {"TgtLangCode",_languangList.Find(o => o.No == tmp.TgtLangNo).Code} ,
+                {"TgtLangCode",tgtLanguage.Code} ,
                 {"TgtLangNo",tmp.TgtLangNo} ,
-                {"TgtRegion",new JArray(_languangList.Find(o => o.No == tmp.TgtLangNo).CultureCode.ToList())},
+                {"TgtRegion",new JArray(tgtLanguage.CultureCode.ToList())},
                 });
             }
 
@@ -323,13 +324,14 @@ namespace CYVATEC.DrabeNor.WPF.Lib
             // Each task gets the region list of its own target language.
             foreach (var tmp in rePInfo.Tasks)
             {
+                TB_Language tgtLanguage = _languangList.Find(o => o.No == tmp.TgtLangNo);
                 transTaskArray.Add(new JObject() {
                 {"OriginalFile",tmp.OriginalFile} ,
                 {"TaskId",tmp.Id} ,
                 {"SubProjectId",1} ,
-                {"TgtLangCode",_languangList.Find(o => o.No == tmp.TgtLangNo).Code} ,
+                {"TgtLangCode",tgtLanguage.Code} ,
                 {"TgtLangNo",tmp.TgtLangNo} ,
-                {"TgtRegion",new JArray(_languangList.Find(o => o.No == tmp.TgtLangNo).CultureCode.ToList())},
+                {"TgtRegion",new JArray(tgtLanguage.CultureCode.ToList())},
                 });
             }
 
