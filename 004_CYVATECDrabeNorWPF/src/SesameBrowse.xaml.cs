@@ -335,7 +335,7 @@ namespace CYVATEC.DrabeNor.WPF
             WebBrowser webBrowser = sender as WebBrowser;
             if (webBrowser == null) return;
             // The header of the tab that holds the browser that raised the event is set.
-            Wpf.Controls.TabItem tabItem = tabControl.Items.OfType<Wpf.Controls.TabItem>().FirstOrDefault(t => t.Content is System.Windows.Forms.Integration.WindowsFormsHost && ((System.Windows.Forms.Integration.WindowsFormsHost)t.Content).Child == webBrowser);
+            Wpf.Controls.TabItem tabItem = tabControl.Items.OfType<Wpf.Controls.TabItem>().FirstOrDefault(t => (t.Content as System.Windows.Forms.Integration.WindowsFormsHost)?.Child == webBrowser);
             TextBlock textBlock = new TextBlock();
             textBlock.Text = webBrowser.DocumentTitle;
             textBlock.TextTrimming = TextTrimming.CharacterEllipsis;
