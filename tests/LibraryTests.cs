@@ -318,5 +318,21 @@ namespace CYVATEC.DrabeNor.Tests
             Library.Session(r => "null");
             Assert.Null(Library.Call("GetAllFilesByProjectId", "p1", null));
         }
+
+        [Fact]
+        public void FileDownload_OneFileIsSavedUnderTheArchivesSuffix_ASecondCopyGetsACounter()
+        {
+            var zip = new Ionic.Zip.ZipFile();
+            zip.AddEntry("a.txt", "text");
+            var bytes = new System.IO.MemoryStream();
+            zip.Save(bytes);
+            Library.Session(r => new JArray(new JObject { ["FileName"] = "report_v2.zip", ["ByteInfo"] = Convert.ToBase64String(bytes.ToArray()) }).ToString());
+            string folder = TestPaths.Bin + "Data/FileUpload/Download/";
+            if (System.IO.Directory.Exists(folder)) System.IO.Directory.Delete(folder, true);
+
+            Assert.Equal("a_v2.txt", Library.Call("DownLoadFile", new List<string> { "f1" }, "Contract", false));
+            Assert.Equal("a_v2(1).txt", Library.Call("DownLoadFile", new List<string> { "f1" }, "Contract", false));
+            Assert.Equal("text", System.IO.File.ReadAllText(folder + "a_v2(1).txt"));
+        }
     }
 }

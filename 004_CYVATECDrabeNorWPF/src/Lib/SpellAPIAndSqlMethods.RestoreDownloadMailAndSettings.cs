@@ -118,6 +118,7 @@ namespace CYVATEC.DrabeNor.WPF.Lib
             string existing = string.Empty;
             string fileNameInDir = string.Empty;
             string type = string.Empty;
+            string flag = string.Empty;
             foreach (var fileModel in reObj)
             {
                 //转换成字节
@@ -147,7 +148,7 @@ namespace CYVATEC.DrabeNor.WPF.Lib
                     type = fileModel.FileName.Substring(fileModel.FileName.IndexOf('_')).Replace(".zip","");
 
                     int i = 0;
-                    string flag = string.Empty;
+                    flag = string.Empty;
                     // Existing files are never overwritten. If "a_v2.docx" exists, the file
                     // becomes "a_v2(1).docx", then "a_v2(2).docx", and so on.
                     while (System.IO.File.Exists(projDictionary + fileNameInDir + type + flag + existing))
@@ -162,11 +163,10 @@ namespace CYVATEC.DrabeNor.WPF.Lib
             // The whole temporary folder is removed only after every extracted file has been moved
             // out.
             doFile.DeleteFolder(zipFile);
-            // With a single id, this returns the name of the last file moved, including its suffix
-            // and extension but without any "(n)" counter. With several ids, it returns the
-            // project name.
+            // With a single id, this returns the name of the last file moved, including its suffix,
+            // any "(n)" counter and its extension. With several ids, it returns the project name.
             if (oneFile)
-                return fileNameInDir + type + existing;
+                return fileNameInDir + type + flag + existing;
             else return projName;
         }
         /// <summary>
