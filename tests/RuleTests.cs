@@ -1,7 +1,10 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using CYVATEC.DrabeNor.WPF;
+using CYVATEC.DrabeNor.WPF.Model;
 using CYVATEC.DrabeNor.WPF.Validation;
 using Xunit;
 using ValidationResult = System.ComponentModel.DataAnnotations.ValidationResult;
@@ -10,6 +13,8 @@ namespace CYVATEC.DrabeNor.Tests
 {
     public class RuleTests
     {
+        public class LoginForm { public string Email { get; set; } public string Pw { get; set; } }
+
         static string Message(ValidationResult result)
         {
             return result == ValidationResult.Success ? "ok" : result.ErrorMessage + " " + result.MemberNames.Single();
@@ -26,6 +31,13 @@ namespace CYVATEC.DrabeNor.Tests
             Assert.Equal("请您输入密码后再登录 Pw", Message(CustomerValidationUtils.CheckPw(" ")));
             Assert.Equal("密码长度必须大于等于6位。 Pw", Message(CustomerValidationUtils.CheckPw("12345")));
             Assert.Equal("ok", Message(CustomerValidationUtils.CheckPw("123456")));
+
+            // As a property setter checks its value: a login form's password against the login rules.
+            var meta = typeof(LoginInfo3).GetNestedType("AccountMetadata", BindingFlags.NonPublic);
+            var check = typeof(ValidationExtension).GetMethod("IsPropertyValid").MakeGenericMethod(meta);
+            var args = new object[] { new LoginForm(), "12345", null, "Pw" };
+            Assert.False((bool)check.Invoke(null, args));
+            Assert.Equal("密码长度必须大于等于6位。", ((Dictionary<string, string>)args[2])["Pw"]);
         }
 
         [Fact]

@@ -3,6 +3,7 @@ using System.Linq;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.ComponentModel.DataAnnotations;
+using System.Runtime.CompilerServices;
 
 namespace CYVATEC.DrabeNor.WPF.Model
 {
@@ -55,15 +56,16 @@ namespace CYVATEC.DrabeNor.WPF.Model
         }
 
         /// <summary>
-        /// Unlike ValidateProperty, the provider is added on every call, and no MemberName is set
-        /// on the context.
+        /// Unlike ValidateProperty, the provider is added on every call. The property is the
+        /// calling setter's, unless a name is passed.
         /// </summary>
-        public static bool IsPropertyValid<Metadata>(this object obj, object value, ref Dictionary<string, string> errors)
+        public static bool IsPropertyValid<Metadata>(this object obj, object value, ref Dictionary<string, string> errors, [CallerMemberName] string propertyName = null)
         {
             TypeDescriptor.AddProviderTransparent(new AssociatedMetadataTypeTypeDescriptionProvider(obj.GetType(), typeof(Metadata)), obj.GetType());
 
             // validation context
             ValidationContext context = new ValidationContext(obj, null, null);
+            context.MemberName = propertyName;
 
             List<ValidationResult> brokenRules = new List<ValidationResult>();
             Validator.TryValidateProperty(value, context, brokenRules);     // 尝试验证属性
