@@ -235,10 +235,10 @@ namespace CYVATEC.DrabeNor.WPF.UI
                                 if (a.Result != null)
                                 {
                                     List<string> list3 = a.Result;
-                                    // The detailed description was read as innerHTML but is
-                                    // written back as innerText. Any markup in the translation is
-                                    // therefore shown as plain text in the editor body.
-                                    ifr.contentWindow.document.body.innerText = list3[0];
+                                    // The detailed description was read as innerHTML and is
+                                    // written back as innerHTML, so the translation keeps its
+                                    // markup in the editor body.
+                                    ifr.contentWindow.document.body.innerHTML = list3[0];
                                     // file2.js is injected again and its "get" function is called
                                     // with the translated text. This hands the text to page script
                                     // along with the direct write to the editor body above.
