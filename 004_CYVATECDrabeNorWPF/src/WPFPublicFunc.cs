@@ -251,11 +251,12 @@ namespace CYVATEC.DrabeNor.WPF
                              IHTMLWindow2 win = sesamepublish.framedoc.parentWindow;
 
                              // On a successful reply, a script defining changeRegImg is appended
-                             // to the head. Each successful call appends another copy. The
-                             // translated list is not used here.
+                             // to the head (each successful call appends another copy), then
+                             // called with the translation to fill the English editor.
                              IHTMLScriptElement tcs = (IHTMLScriptElement)sesamepublish.framedoc.createElement("script");
                              tcs.text =  "function changeRegImg(v) { eneditor.html(v);}";
                              head.appendChild((IHTMLDOMNode)tcs);
+                             win.execScript("changeRegImg('" + System.Web.HttpUtility.JavaScriptStringEncode(Enlist[0]) + "')", "javascript");
                          }
                      }
                      ((TransSBServiceClient)s).Close();
