@@ -49,7 +49,7 @@ namespace CYVATEC.DrabeNor.WPF.UI
 
         private long _translateTotal = 0;
 
-        private bool _editOrEnd = false;
+        private bool _editOrEnd = true;
 
         private Model.TB_FileFragment _srcdata = null;
 
@@ -1464,8 +1464,9 @@ namespace CYVATEC.DrabeNor.WPF.UI
 
         private void Button_Back_Click(object sender, RoutedEventArgs e)
         {
-         
-            _myfileMore._filesEdit._mainPage.ContentPage.Content = _myfileMore;
+            // Back returns to the list this screen was opened from, by either constructor.
+            FilesMore back = _myfileMore ?? _filesMore;
+            back._filesEdit._mainPage.ContentPage.Content = back;
             
         }
 
@@ -1708,9 +1709,14 @@ namespace CYVATEC.DrabeNor.WPF.UI
                 bor_KeySelect.BorderThickness = new Thickness(1.5);
             }
             // Before a new target cell is opened, the edit that is still open is saved, so its
-            // text is not lost.
+            // text is not lost. A changed text reloads the page, which replaces every row, so the
+            // clicked cell is found again by its segment id among the rows now shown.
             if (_bridEdit != null) Bor_EditSub(_bridEdit);
-            Bor_Edit_ZK(border);
+            object segId = border.Tag;
+            border = Grid_FileList.Children.OfType<StackPanel>().Select(p => p.Children[0] as Grid)
+                .Where(g => g != null && g.Children.Count > 2).Select(g => g.Children[2] as Border)
+                .FirstOrDefault(b => b != null && Equals(b.Tag, segId));
+            if (border != null) Bor_Edit_ZK(border);
         }
 
         private void Border_bor_MouseDown(object sender, MouseButtonEventArgs e)
