@@ -1713,9 +1713,8 @@ namespace CYVATEC.DrabeNor.WPF.UI
             // clicked cell is found again by its segment id among the rows now shown.
             if (_bridEdit != null) Bor_EditSub(_bridEdit);
             object segId = border.Tag;
-            border = Grid_FileList.Children.OfType<StackPanel>().Select(p => p.Children[0] as Grid)
-                .Where(g => g != null && g.Children.Count > 2).Select(g => g.Children[2] as Border)
-                .FirstOrDefault(b => b != null && Equals(b.Tag, segId));
+            border = Grid_FileList.Children.OfType<StackPanel>().Select(p => p.Children[0] as Grid).Where(g => g != null)
+                .Select(g => (Border)g.Children[2]).FirstOrDefault(b => Equals(b.Tag, segId));
             if (border != null) Bor_Edit_ZK(border);
         }
 
